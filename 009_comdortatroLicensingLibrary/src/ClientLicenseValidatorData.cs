@@ -1,0 +1,19 @@
+/// <summary>
+/// The XML namespace fixes how these values are serialized, so it must match the other side of the
+/// exchange.
+/// </summary>
+[System.Xml.Serialization.XmlType(Namespace="http://www.DALTETEC.com/Licensing/DataTypes/1.0")]  
+public enum ApplicationAction
+{
+	None,
+	SetValue
+}
+
+[System.Xml.Serialization.XmlType(Namespace="http://www.DALTETEC.com/Licensing/DataTypes/1.0")]  
+public enum LicenseCheckResult
+{
+	Valid,
+	Expired,
+	NoLicense,
+	Abused
+}

@@ -1,0 +1,359 @@
+namespace GetVin4Ws {
+    using System.Xml.Serialization;
+    
+    
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvendor.example/4/RepairOrder.xsd")]
+    public enum VehicleClassContentType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Individual Applicant")]
+        IndividualApplicant,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Co-Applicant")]
+        CoApplicant,
+        
+        /// <remarks/>
+        Joint,
+        
+        /// <remarks/>
+        Other,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("N/A")]
+        NA,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvendor.example/4/RepairOrder.xsd")]
+    public enum TimeUnitsContentType {
+        
+        /// <remarks/>
+        nanosecond,
+        
+        /// <remarks/>
+        microsecond,
+        
+        /// <remarks/>
+        millisecond,
+        
+        /// <remarks/>
+        second,
+        
+        /// <remarks/>
+        minute,
+        
+        /// <remarks/>
+        hour,
+        
+        /// <remarks/>
+        day,
+        
+        /// <remarks/>
+        week,
+        
+        /// <remarks/>
+        month,
+        
+        /// <remarks/>
+        year,
+        
+        /// <remarks/>
+        decade,
+        
+        /// <remarks/>
+        century,
+        
+        /// <remarks/>
+        millennium,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvendor.example/4/RepairOrder.xsd")]
+    public enum WeightUnitsContentType {
+        
+        /// <remarks/>
+        gram,
+        
+        /// <remarks/>
+        kilogram,
+        
+        /// <remarks/>
+        ounce,
+        
+        /// <remarks/>
+        pound,
+        
+        /// <remarks/>
+        ton,
+        
+        /// <remarks/>
+        grain,
+        
+        /// <remarks/>
+        scruple,
+        
+        /// <remarks/>
+        carat,
+        
+        /// <remarks/>
+        pennyweight,
+        
+        /// <remarks/>
+        dram,
+        
+        /// <remarks/>
+        stone,
+        
+        /// <remarks/>
+        quarter,
+        
+        /// <remarks/>
+        slug,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("metric ton")]
+        metricton,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("long ton")]
+        longton,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvendor.example/4/RepairOrder.xsd")]
+    public enum TransmissionTypeContentType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("3")]
+        Item3,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("4")]
+        Item4,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("5")]
+        Item5,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("6")]
+        Item6,
+        
+        /// <remarks/>
+        A,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Automatic 3")]
+        Automatic3,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Automatic 4")]
+        Automatic4,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Automatic 5")]
+        Automatic5,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Automatic 6")]
+        Automatic6,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Automatic 7")]
+        Automatic7,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("7")]
+        Item7,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("CVT Automatic 3")]
+        CVTAutomatic3,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("CVT Automatic 4")]
+        CVTAutomatic4,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("CVT Automatic 5")]
+        CVTAutomatic5,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("CVT Automatic 6")]
+        CVTAutomatic6,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("CVT Automatic 7")]
+        CVTAutomatic7,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvendor.example/4/RepairOrder.xsd")]
+    public enum UnitCodeContentType {
+        
+        /// <remarks/>
+        ea,
+        
+        /// <remarks/>
+        bx,
+        
+        /// <remarks/>
+        @case,
+        
+        /// <remarks/>
+        ctn,
+        
+        /// <remarks/>
+        gal,
+        
+        /// <remarks/>
+        qt,
+        
+        /// <remarks/>
+        pt,
+        
+        /// <remarks/>
+        ft,
+        
+        /// <remarks/>
+        yd,
+        
+        /// <remarks/>
+        @in,
+        
+        /// <remarks/>
+        L,
+        
+        /// <remarks/>
+        m,
+        
+        /// <remarks/>
+        cm,
+        
+        /// <remarks/>
+        kg,
+        
+        /// <remarks/>
+        g,
+        
+        /// <remarks/>
+        other,
+        
+        /// <remarks/>
+        tn,
+        
+        /// <remarks/>
+        km,
+        
+        /// <remarks/>
+        mi,
+        
+        /// <remarks/>
+        hp,
+        
+        /// <remarks/>
+        kw,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvendor.example/4/RepairOrder.xsd")]
+    public enum VolumeUnitsContentType {
+        
+        /// <remarks/>
+        milliliter,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("cubic centimeter")]
+        cubiccentimeter,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("cubic meter")]
+        cubicmeter,
+        
+        /// <remarks/>
+        liter,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("fluid ounce")]
+        fluidounce,
+        
+        /// <remarks/>
+        pint,
+        
+        /// <remarks/>
+        quart,
+        
+        /// <remarks/>
+        gallon,
+        
+        /// <remarks/>
+        gill,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("board foot")]
+        boardfoot,
+        
+        /// <remarks/>
+        peck,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("cubic inch")]
+        cubicinch,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("cubic foot")]
+        cubicfoot,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("cubic yard")]
+        cubicyard,
+        
+        /// <remarks/>
+        bushel,
+        
+        /// <remarks/>
+        barrel,
+        
+        /// <remarks/>
+        hogshead,
+        
+        /// <remarks/>
+        tun,
+        
+        /// <remarks/>
+        stere,
+        
+        /// <remarks/>
+        chaldron,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("register ton")]
+        registerton,
+        
+        /// <remarks/>
+        cord,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("acre foot")]
+        acrefoot,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("acre inch")]
+        acreinch,
+    }
+}
