@@ -119,9 +119,22 @@ namespace DALTETEC.ExceptionHandling
          streamWriter.Flush();
       }    // private void WriteElement(string message, string type, string location)...
 
+      public override void Flush()
+      {
+         if (streamWriter != null)
+         {
+            streamWriter.Flush();
+         }
+      }    // public override void Flush()...
+
+      public override void Close()
+      {
+         Dispose();
+      }    // public override void Close()...
+
       /// <summary>
-      /// Hides the base Dispose; calling it through a TraceListener or IDisposable reference skips
-      /// the file close here.
+      /// Hides the base Dispose; calling it through an IDisposable reference skips the file close
+      /// here, Close does not.
       /// </summary>
       public void Dispose()
       {
