@@ -10,6 +10,14 @@ namespace ServiceLocator
 		/// lookup.
 		/// </summary>
 		DMS=0, 
-		PartLocate=1
+		PartLocate=1,
+		PRIRORIOServer,
+		Bootstrap,
+		PartInfo,
+		Customers,
+		VehicleProvider,
+		ASYNC,
+		ServiceProvider,
+		SOR
 	};
 }

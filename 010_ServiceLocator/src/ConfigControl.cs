@@ -539,9 +539,9 @@ namespace ServiceLocator
 				settings.LoadXml(p[0].Settings);
 
 				DataSet ds = new DataSet();
-				// ReadXmlSchema infers the tables from the settings XML. Each ProductServer
-				// element becomes one row shown below as "Product/Server".
-				ds.ReadXmlSchema(new StringReader(p[0].Settings));
+				// ReadXml infers the tables from the settings XML and loads its rows. Each
+				// ProductServer element becomes one row shown below as "Product/Server".
+				ds.ReadXml(new StringReader(p[0].Settings));
 				
 				// Populate ListView
 				try 

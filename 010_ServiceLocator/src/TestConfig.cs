@@ -56,6 +56,7 @@ namespace ServiceLocator
 			this.Text = "Fabrikam Parts Exchange Configuration";
 			this.Load += new System.EventHandler(this.Form1_Load);
 			this.Activated += new System.EventHandler(this.TestConfig_Activated);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.TestConfig_Closing);
 
 		}
 		#endregion
@@ -88,6 +89,14 @@ namespace ServiceLocator
 				this.ConfigControl1.textIP.Focus();
 				this.bFirstTime = false;
 			}		
+		}
+
+		/// <summary>
+		/// Closing hands the panel's changes to FireOK, which saves them when the panel is dirty.
+		/// </summary>
+		private void TestConfig_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			this.ConfigControl1.FireOK();
 		}
 	}
 }
