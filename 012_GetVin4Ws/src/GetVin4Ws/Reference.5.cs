@@ -10,15 +10,48 @@ namespace GetVin4Ws {
     public enum VehicleClassContentType {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("Individual Applicant")]
-        IndividualApplicant,
+        passenger,
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("Co-Applicant")]
-        CoApplicant,
+        minivan,
         
         /// <remarks/>
-        Joint,
+        pickup,
+        
+        /// <remarks/>
+        fullsizevan,
+        
+        /// <remarks/>
+        sportutil,
+        
+        /// <remarks/>
+        motorcycle,
+        
+        /// <remarks/>
+        rv,
+        
+        /// <remarks/>
+        atv,
+        
+        /// <remarks/>
+        boats,
+        
+        /// <remarks/>
+        snowmobile,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("heavy truck")]
+        heavytruck,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("medium duty")]
+        mediumduty,
+        
+        /// <remarks/>
+        truck,
+        
+        /// <remarks/>
+        sedans,
         
         /// <remarks/>
         Other,
