@@ -8,8 +8,7 @@ using System;using System.Configuration;using System.Xml;using System.Web;using 
             // The config is read once per instance, so a change to the Logger switch is only seen
             // by loggers created afterwards.
             xDoc.Load(SIPConfig.getConfigLocationPath() + "\\usercfg\\PELiteConfig.xml");
-            // Every '/' is stripped from the given path.
-            LogFilePath = filePathValue.Replace("/", "");
+            LogFilePath = filePathValue;
 
 
         }
