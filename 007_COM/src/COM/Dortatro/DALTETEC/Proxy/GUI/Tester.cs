@@ -26,7 +26,7 @@ namespace COM.Dortatro.DALTETEC.Proxy.GUI
                 WebClient w = new WebClient();
                 // The service URL itself is fetched, so this checks plain page access through the
                 // proxy before any SOAP call.
-                Stream stream = w.OpenRead(new ProxyConfigurator.com.garvanor.echoHTTP.EchoService().Url);
+                Stream stream = w.OpenRead(new ProxyConfigurator.com.garvanor.echoHTTPS.EchoService().Url);
                 StreamReader myReader = new StreamReader(stream);
                 string text;
                 
