@@ -17,6 +17,7 @@ namespace EchoServer
 	{
 		private const string Ns = "http://tempuri.org/";
 		private readonly HttpListener listener = new HttpListener();
+		private string certificate;
 
 		public EchoServer(int httpPort, int httpsPort)
 		{
@@ -25,8 +26,9 @@ namespace EchoServer
 			{
 				// Mono's HttpListener takes the certificate of an https port from <port>.cer and <port>.pvk.
 				string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono/httplistener");
-				File.Copy(Path.Combine(dir, "echo.cer"), Path.Combine(dir, httpsPort + ".cer"), true);
-				File.Copy(Path.Combine(dir, "echo.pvk"), Path.Combine(dir, httpsPort + ".pvk"), true);
+				certificate = Path.Combine(dir, httpsPort.ToString());
+				File.Copy(Path.Combine(dir, "echo.cer"), certificate + ".cer", true);
+				File.Copy(Path.Combine(dir, "echo.pvk"), certificate + ".pvk", true);
 				listener.Prefixes.Add("https://127.0.0.1:" + httpsPort + "/");
 			}
 		}
@@ -40,6 +42,11 @@ namespace EchoServer
 		public void Stop()
 		{
 			listener.Close();
+			if (certificate != null)
+			{
+				File.Delete(certificate + ".cer");
+				File.Delete(certificate + ".pvk");
+			}
 		}
 
 		private void Serve()
