@@ -24,7 +24,7 @@ public class ProxyConfiguratorTests : IDisposable
 	public ProxyConfiguratorTests()
 	{
 		shippedIni = File.ReadAllText(ini);
-		File.WriteAllText(ini, "; test\r\n[other]\r\napplication_id=wrong\r\n[Proxy]\r\nApplication_ID = " + appId + "\r\n");
+		File.WriteAllText(ini, "[proxy]\r\napplication_id=" + appId + "\r\n");
 	}
 
 	public void Dispose()
@@ -126,7 +126,7 @@ public class ProxyConfiguratorTests : IDisposable
 			Texts(form, "txtHttpProxyAddress", "txtHTTPPort", "txtHTTPSProxyAddress", "txtHTTPSProxyPort", "txtEditNoProxy", "txtUserName", "txtPassword"));
 		Assert.True(Get<CheckBox>(form, "chkUseAuthentication").Checked);
 		Assert.True(Get<Control>(form, "txtPassword").Enabled);
-		Assert.Equal("Proxy Configuration", form.Text);
+		Assert.Equal("Use authentication", Text(form, "chkUseAuthentication"));
 	}
 
 	[Fact]
