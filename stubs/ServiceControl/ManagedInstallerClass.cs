@@ -24,7 +24,7 @@ namespace System.Configuration.Install
             {
                 if (string.Compare(arg, "/u", true) == 0 || string.Compare(arg, "-u", true) == 0)
                     uninstall = true;
-                else if (!arg.StartsWith("/") && !arg.StartsWith("-"))
+                else if (File.Exists(arg))
                     assemblyPath = Path.GetFullPath(arg);
             }
             if (assemblyPath == null)

@@ -40,6 +40,29 @@ namespace BackEnd.Tests
             Assert.Equal("fr-CA", WSUtil.GetLanguageString("fr-CA"));
         }
 
+        [Fact]
+        public void SupportedPropertiesAndValuesAreCaptionedAndAnUnknownCultureFallsBack()
+        {
+            using (var root = new ConfigRoot())
+            {
+                root.Write("usercfg/PELiteConfig.xml", "<PELiteConfiguration><Logger>OFF</Logger></PELiteConfiguration>");
+                var service = new PERWebServices.PPAAService();
+                var properties = service.GetSupportedProperties(new Ppaa4Ws.GetSupportedPropertiesRequest(new Ppaa4Ws.GetSupportedProperties {
+                    languageCode = Ppaa4Ws.LanguageEnumeratedType.deDE,
+                    ApplicationArea = new Ppaa4Ws.ApplicationArea { Sender = new Ppaa4Ws.Sender { TaskID = "t" } } })).ShowSupportedProperties;
+                Assert.Equal(16, properties.SupportedProperties.Length);
+                Assert.Equal(("ReplacementPartNum", "Replacement Part Number"), (properties.SupportedProperties[10].NameValue.name, properties.SupportedProperties[10].Description));
+                Assert.Equal("t", properties.ApplicationArea.Sender.TaskID);
+                // aa-ET is a culture Mono does not know: the captions come in the default language.
+                var values = service.GetSupportedValues(new Ppaa4Ws.GetSupportedValuesRequest(new Ppaa4Ws.GetSupportedValues {
+                    languageCode = Ppaa4Ws.LanguageEnumeratedType.aaET })).ShowSupportedValues;
+                Assert.Equal(new[] { "Cost", "List", "Trade", "Comp", "Exchange", "Price6", "Price7", "Price8", "Price9", "Price10", "Price" },
+                    values.SupportedValues.Select(v => v.NameValue.name));
+                Assert.Equal("Price 10", values.SupportedValues[9].Description);
+                Assert.Equal(Ppaa4Ws.LanguageEnumeratedType.aaET, values.languageCode);
+            }
+        }
+
         static string Write(XmlSerializer serializer, object value)
         {
             var writer = new StringWriter();
