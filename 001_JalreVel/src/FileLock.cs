@@ -77,7 +77,7 @@ namespace JalreVel
                     throw new FileNotFoundException( "Path " + lockPath + " does not exist.");
                 // The file is created if missing. It is opened with ReadWrite sharing so other
                 // processes can open the same file and compete for the range.
-                fStream = new FileStream( Path.Combine( lockPath, fileName ), FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite );
+                fStream = new FileStream( Path.Combine( lockPath, fileName ), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite );
             }
 
             DateTime start = DateTime.Now;

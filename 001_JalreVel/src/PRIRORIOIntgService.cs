@@ -613,7 +613,7 @@ namespace JalreVel {
 					case GarbeVelServices.InvoiceTypeEnum.Quote:
 						parameters.Add("InvoiceType", "Q");
 						break;
-					case GarbeVelServices.InvoiceTypeEnum.Purchase:
+					case GarbeVelServices.InvoiceTypeEnum.PrePaid:
 						parameters.Add("InvoiceType", "P");
 						break;
 					default:
@@ -769,7 +769,7 @@ namespace JalreVel {
 					case GarbeVelServices.InvoiceTypeEnum.Quote:
 						parameters.Add("InvoiceType", "Q");
 						break;
-					case GarbeVelServices.InvoiceTypeEnum.Purchase:
+					case GarbeVelServices.InvoiceTypeEnum.PrePaid:
 						parameters.Add("InvoiceType", "P");
 						break;
 					default:
@@ -825,6 +825,35 @@ namespace JalreVel {
 			// there.
 			return this.printInvoiceByKey(Key, PrinterId, true);
 		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.Invoice getInvoiceHeaderByKey(GarbeVelServices.InvoiceKey Key)
+		{
+			// The full read returns the header with its details.
+			return this.getInvoiceByKey(Key);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.Invoice getInvoiceDetailsByKey(GarbeVelServices.InvoiceKey Key)
+		{
+			return this.getInvoiceByKey(Key);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.Invoice convertQuoteToInvoice(GarbeVelServices.InvoiceKey Key)
+		{
+			// The quote is read and created again as an invoice under a new number.
+			GarbeVelServices.Invoice invoice = this.getInvoiceByKey(Key);
+			if((object)invoice != null)
+			{
+				invoice.InvoiceType = GarbeVelServices.InvoiceTypeEnum.Invoice;
+				this.createInvoiceByValue(ref invoice);
+			}
+			return invoice;
+		}
         
 		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
 		[SoapHeader("unknownHeaders")]
@@ -850,7 +879,7 @@ namespace JalreVel {
 				case GarbeVelServices.InvoiceTypeEnum.Quote:
 					invoicetype = "Q";
 					break;
-				case GarbeVelServices.InvoiceTypeEnum.Purchase:
+				case GarbeVelServices.InvoiceTypeEnum.PrePaid:
 					invoicetype = "P";
 					break;
 				default:
@@ -902,7 +931,7 @@ namespace JalreVel {
 				}
 
 				// Update Header
-				if(Invoice.UpdateActionSpecified && Invoice.UpdateAction == UpdateActionTypeEnum.Update && Invoice.ModifiedFields != null && Invoice.ModifiedFields != "")
+				if(Invoice.UpdateActionSpecified && Invoice.UpdateAction == UpdateActionTypeEnum.update && Invoice.ModifiedFields != null && Invoice.ModifiedFields != "")
 				{
 					HybridDictionary modified = new HybridDictionary();
 				
@@ -1075,8 +1104,7 @@ namespace JalreVel {
 						catch(Exception e)
 						{
 							if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOConnectionException)
+								e.InnerException is PRIRORIOConnectionException)
 							{
 								throw new ApplicationException("PRIRORIO connection error.", e);
 							}
@@ -1095,7 +1123,7 @@ namespace JalreVel {
 
 				foreach(GarbeVelServices.InvoiceDetail invdetail in Invoice.InvoiceDetail)
 				{
-					if(invdetail.UpdateAction == UpdateActionTypeEnum.Update)
+					if(invdetail.UpdateAction == UpdateActionTypeEnum.update)
 					{
 						HybridDictionary modified = new HybridDictionary();
 						// ModifiedFields is split on single spaces; empty pieces from doubled
@@ -1297,8 +1325,7 @@ namespace JalreVel {
 						catch(Exception e)
 						{
 							if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOConnectionException)
+								e.InnerException is PRIRORIOConnectionException)
 							{
 								throw new ApplicationException("Connection error during update to invoice details", e);
 							}
@@ -1320,7 +1347,7 @@ namespace JalreVel {
 
 				foreach(GarbeVelServices.InvoiceDetail invdetail in Invoice.InvoiceDetail)
 				{
-					if(invdetail.UpdateAction == UpdateActionTypeEnum.Add)
+					if(invdetail.UpdateAction == UpdateActionTypeEnum.add)
 					{
 						xmlRequest = PRIRORIORequestBuilder.GetRequestShell();
 						eventNode = PRIRORIORequestBuilder.AppendSession(xmlRequest.DocumentElement, _cpBSNOB);
@@ -1390,8 +1417,7 @@ namespace JalreVel {
 						catch(Exception e)
 						{
 							if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOConnectionException)
+								e.InnerException is PRIRORIOConnectionException)
 							{
 								try
 								{
@@ -1499,7 +1525,7 @@ namespace JalreVel {
 					case GarbeVelServices.InvoiceTypeEnum.Quote:
 						parameters.Add("InvoiceType", "Q");
 						break;
-					case GarbeVelServices.InvoiceTypeEnum.Purchase:
+					case GarbeVelServices.InvoiceTypeEnum.PrePaid:
 						parameters.Add("InvoiceType", "P");
 						break;
 					default:
@@ -1722,8 +1748,7 @@ namespace JalreVel {
 								catch(Exception ex2)
 								{
 									if(ex2.InnerException != null &&
-										ex2.InnerException.InnerException != null &&
-										ex2.InnerException.InnerException is PRIRORIOConnectionException)
+										ex2.InnerException is PRIRORIOConnectionException)
 									{
 										try
 										{
@@ -2206,6 +2231,14 @@ namespace JalreVel {
 		/// </summary>
 		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
 		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.Part[] getStdPricesByKey(GarbeVelServices.PartKey[] Keys)
+		{
+			// Standard prices are the part read without a customer.
+			return this.getPartByKey(Keys, null, GarbeVelServices.CustomerTypeEnum.Unknown, false, null, null);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
 		public void addParts(ref GarbeVelServices.Part[] Parts)
 		{
 			if(Parts == null || Parts.Length < 1)
@@ -2254,13 +2287,13 @@ namespace JalreVel {
 						parameters.Add("NewPartNumber", Substring2(part.ReplacementPart[0].ReplacementPartNum,0,30));
 						switch(part.ReplacementPart[0].ReplacementType)
 						{
-							case GarbeVelServices.ReplacementTypeEnum.Always:
+							case GarbeVelServices.ReplacementTypeEnum.ReplacedBy:
 								parameters.Add("SupersedeCode", "RB");
 								break;
-							case GarbeVelServices.ReplacementTypeEnum.WhenAvailable:
+							case GarbeVelServices.ReplacementTypeEnum.Was:
 								parameters.Add("SupersedeCode", "WAS");
 								break;
-							case GarbeVelServices.ReplacementTypeEnum.Delayed:
+							case GarbeVelServices.ReplacementTypeEnum.Delay:
 								parameters.Add("SupersedeCode", "DELAY");
 								break;
 							case GarbeVelServices.ReplacementTypeEnum.Delete:
@@ -2512,12 +2545,12 @@ namespace JalreVel {
 			{
 				foreach(GarbeVelServices.ROPartDetail rp in RO.ROPartDetail)
 				{
-					if(rp.UpdateActionSpecified && rp.UpdateAction == UpdateActionTypeEnum.Delete)
+					if(rp.UpdateActionSpecified && rp.UpdateAction == UpdateActionTypeEnum.delete)
 					{
 						rp.ErrorCode = "-2";
 						rp.ErrorMessage = "Delete action is not supported by PRIRORIO.";
 					}
-					else if(rp.UpdateActionSpecified && rp.UpdateAction == UpdateActionTypeEnum.Add)
+					else if(rp.UpdateActionSpecified && rp.UpdateAction == UpdateActionTypeEnum.add)
 					{
 						parameters.Clear();
 						parameters.Add("Action", "ADD");
@@ -2568,7 +2601,7 @@ namespace JalreVel {
 							}
 						}
 					}
-					else if(rp.UpdateActionSpecified && rp.UpdateAction == UpdateActionTypeEnum.Update && HasLength(rp.ModifiedFields))
+					else if(rp.UpdateActionSpecified && rp.UpdateAction == UpdateActionTypeEnum.update && HasLength(rp.ModifiedFields))
 					{
 						rp.ErrorCode = null;
 						rp.ErrorMessage = null;
@@ -2778,13 +2811,13 @@ namespace JalreVel {
 				// An unmatched type adds no suffix and searches by the raw string.
 				switch(CrossRefType)
 				{
-					case GarbeVelServices.ROCrossRefTypeEnum.CustId:
+					case GarbeVelServices.ROCrossRefTypeEnum.Customer:
 						cr = "|CUST";
 						break;
 					case GarbeVelServices.ROCrossRefTypeEnum.License:
 						cr = "|LIC";
 						break;
-					case GarbeVelServices.ROCrossRefTypeEnum.Order:
+					case GarbeVelServices.ROCrossRefTypeEnum.RO:
 						cr = "|RO";
 						break;
 					case GarbeVelServices.ROCrossRefTypeEnum.Sticker:
@@ -2796,7 +2829,7 @@ namespace JalreVel {
 					case ROCrossRefTypeEnum.VehicleId:
 						cr = "|VEHID";
 						break;
-					case GarbeVelServices.ROCrossRefTypeEnum.Vin:
+					case GarbeVelServices.ROCrossRefTypeEnum.VIN:
 						cr = "|VIN";
 						break;
 				}
@@ -2920,6 +2953,113 @@ namespace JalreVel {
 			// ret always has at least one entry here; an empty result has already thrown.
 			return ret[0];
 		}
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.RO getROHeaderByKey(string ROId)
+		{
+			// The full read returns the header with its labor and part lines.
+			return this.getROByKey(ROId);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.RO getRODetailsByKey(string ROId)
+		{
+			return this.getROByKey(ROId);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.RO[] queryROByStatus(GarbeVelServices.TransStatusEnum ROStatus, int MaxResults)
+		{
+			this.RequireGroup();
+			// The same RO header search as by cross reference, with the status as the search type.
+			return this.queryROHeaderByCrossRef(ROStatus.ToString().ToUpper() + "|STATUS", GarbeVelServices.ROCrossRefTypeEnum.All, MaxResults);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public void createROByValue(ref GarbeVelServices.RO RO)
+		{
+			string group = this.RequireGroup();
+			if((object)RO == null)
+			{
+				throw new ArgumentNullException("RO");
+			}
+
+			// As createSORByValue: a number of document type R, the header ADD (a failed header
+			// hands the number back), then the part lines.
+			string DocNumber = this.GetNextNumber("R");
+			ListDictionary parameters = new ListDictionary();
+			parameters.Add("Action", "ADD");
+			parameters.Add("GroupName", Substring2(group, 0, 25));
+			parameters.Add("OrderNumber", Substring2(DocNumber, 0, 10));
+			if(RO.CustomerId != null) parameters.Add("CustomerNumber", Substring2(RO.CustomerId, 0, 17));
+			if(RO.CustomerName != null) parameters.Add("CustomerName", Substring2(RO.CustomerName, 0, 30));
+			if(RO.VehicleId != null) parameters.Add("VehidID", Substring2(RO.VehicleId, 0, 17));
+			if(RO.VIN != null) parameters.Add("VIN", Substring2(RO.VIN, 0, 17));
+			if(RO.PO != null) parameters.Add("PONumber", Substring2(RO.PO, 0, 12));
+			try
+			{
+				this.ExecuteAndCheck("RepairOrder", parameters);
+			}
+			catch
+			{
+				this.RecycleNumber(DocNumber, "R");
+				throw;
+			}
+
+			RO.ROId = DocNumber;
+			if(RO.ROPartDetail != null && RO.ROPartDetail.Length > 0)
+			{
+				this.addPartsToRO(ref RO);
+			}
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public bool printRO(string ROId, string PrinterId, bool CloseRO)
+		{
+			// As printInvoiceByKey: one PRINT of the document; CloseRO is not sent.
+			return this.ExecuteRODocument("PRINT", ROId, PrinterId);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public bool closeROByKey(string ROId, string PrinterId)
+		{
+			// As closeInvoiceByKey, closing is done through the print call.
+			return this.printRO(ROId, PrinterId, true);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public bool voidROByKey(string ROId, string PrinterId)
+		{
+			return this.ExecuteRODocument("VOID", ROId, PrinterId);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public bool printPartLabel(string ROId, string PartLineNum, string PrinterId)
+		{
+			string group = this.RequireGroup();
+			if(PrinterId == null || PrinterId == "")
+			{
+				throw new ArgumentException("Print queue number is required.", "PrinterId");
+			}
+
+			// The part line is addressed as in the line read of updateROByValue.
+			ListDictionary parameters = new ListDictionary();
+			parameters.Add("Action", "PRINT");
+			parameters.Add("GroupName", Substring2(group, 0, 25));
+			parameters.Add("OrderNumber", Substring2(ROId, 0, 10));
+			parameters.Add("PartSeq", PartLineNum);
+			parameters.Add("LineCode", "X");
+			parameters.Add("LabelPrintQueue", PrinterId);
+			return this.ExecuteAndCheck("RepairOrderParts", parameters);
+		}
+
 		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
 		[SoapHeader("unknownHeaders")]
 		public bool printPickListFromRO(string ROId, string PrinterId, bool NewPartsOnly)
@@ -3272,8 +3412,7 @@ namespace JalreVel {
 						catch(Exception e)
 						{
 							if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOConnectionException)
+								e.InnerException is PRIRORIOConnectionException)
 							{
 								// A failed line is written back as an Execute reply holding its
 								// request and the caller's LineNum, so the final transform reports
@@ -3292,8 +3431,7 @@ namespace JalreVel {
 								}
 							}
 							else if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOExecuteException)
+								e.InnerException is PRIRORIOExecuteException)
 							{
 								// reassign line number in case of error in posting that caused PRIRORIO to skip a line number
 								((XmlElement)ob.Response.SelectSingleNode("//PartsSpecialOrderDetail")).SetAttribute("LineNumber", "", currentline);
@@ -3417,7 +3555,7 @@ namespace JalreVel {
 				}
 
 				// Update Header
-				if(SOR.UpdateActionSpecified && SOR.UpdateAction == UpdateActionTypeEnum.Update && SOR.ModifiedFields != null && SOR.ModifiedFields != "")
+				if(SOR.UpdateActionSpecified && SOR.UpdateAction == UpdateActionTypeEnum.update && SOR.ModifiedFields != null && SOR.ModifiedFields != "")
 				{
 					HybridDictionary collection = new HybridDictionary();
 				
@@ -3538,8 +3676,7 @@ namespace JalreVel {
 						catch(Exception e)
 						{
 							if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOConnectionException)
+								e.InnerException is PRIRORIOConnectionException)
 							{
 								throw new ApplicationException("PRIRORIO connection error.", e);
 							}
@@ -3559,7 +3696,7 @@ namespace JalreVel {
 				// Update lines
 				foreach(GarbeVelServices.SORDetail sordetail in SOR.SORDetail)
 				{
-					if(sordetail.UpdateActionSpecified && sordetail.UpdateAction == UpdateActionTypeEnum.Update)
+					if(sordetail.UpdateActionSpecified && sordetail.UpdateAction == UpdateActionTypeEnum.update)
 					{
 						HybridDictionary modified = new HybridDictionary();
 
@@ -3674,8 +3811,7 @@ namespace JalreVel {
 						catch(Exception e)
 						{
 							if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOConnectionException)
+								e.InnerException is PRIRORIOConnectionException)
 							{
 								throw new ApplicationException("Connection error during update to SOR details", e);
 							}
@@ -3695,7 +3831,7 @@ namespace JalreVel {
 
 				foreach(GarbeVelServices.SORDetail detail in SOR.SORDetail)
 				{
-					if(detail.UpdateActionSpecified && detail.UpdateAction == UpdateActionTypeEnum.Add)
+					if(detail.UpdateActionSpecified && detail.UpdateAction == UpdateActionTypeEnum.add)
 					{
 						try
 						{
@@ -3744,8 +3880,7 @@ namespace JalreVel {
 						catch(Exception e)
 						{
 							if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOConnectionException)
+								e.InnerException is PRIRORIOConnectionException)
 							{
 								XmlElement lineNode = (XmlElement)xmlRequest.SelectSingleNode("//PartsSpecialOrderDetail");
 								lineNode.SetAttribute("LineNumber", "", currentline);
@@ -3761,8 +3896,7 @@ namespace JalreVel {
 								}
 							}
 							else if(e.InnerException != null &&
-								e.InnerException.InnerException != null &&
-								e.InnerException.InnerException is PRIRORIOExecuteException)
+								e.InnerException is PRIRORIOExecuteException)
 							{
 								// reassign line number in case of error in posting that caused PRIRORIO to skip a line number
 								((XmlElement)ob.Response.SelectSingleNode("//PartsSpecialOrderDetail")).SetAttribute("LineNumber", "", currentline);
@@ -3868,6 +4002,67 @@ namespace JalreVel {
 			}
 
 			return ret;
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.SOR getSORHeaderByKey(string SORId)
+		{
+			// The full read returns the header with its details.
+			return this.getSORByKey(SORId);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.SOR getSORDetailsByKey(string SORId)
+		{
+			return this.getSORByKey(SORId);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public bool closeSORByKey(string SORId, string PrinterId)
+		{
+			// As closeInvoiceByKey, closing is done through the print call.
+			return this.printSORByKey(SORId, PrinterId);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public bool voidSORByKey(string SORId)
+		{
+			// As voidInvoiceByKey, with no print queue to send.
+			ListDictionary parameters = new ListDictionary();
+			parameters.Add("Action", "VOID");
+			parameters.Add("GroupName", this.RequireGroup());
+			parameters.Add("SpecialOrderNumber", SORId);
+			return this.ExecuteAndCheck("PartsSpecialOrder", parameters);
+		}
+
+		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
+		[SoapHeader("unknownHeaders")]
+		public GarbeVelServices.SOR[] querySORByRefId(string RefId, GarbeVelServices.RefIdTypeEnum RefType, int MaxResults)
+		{
+			string group = this.RequireGroup();
+			if(RefId == null || RefId == "")
+			{
+				throw new ArgumentException("Search string is null or empty.", "RefId");
+			}
+
+			// As queryROHeaderByCrossRef, the reference type is a suffix of the selection (none for
+			// Unknown). Each special order found is then read in full.
+			string selection = RefType == GarbeVelServices.RefIdTypeEnum.Unknown ? RefId : RefId + "|" + RefType.ToString().ToUpper();
+			XmlDocument xmlResponse = this.SendAndCheck(PRIRORIORequestBuilder.CreateGetSet("PartsSpecialOrder", group, selection, null, _cpBSNOB), "GetSet.PartsSpecialOrder");
+			ArrayList ret = new ArrayList();
+			foreach(XmlNode number in xmlResponse.SelectNodes("//Reply[@type = 'GetSet']//PartsSpecialOrder/@SpecialOrderNumber"))
+			{
+				if(ret.Count >= MaxResults)
+				{
+					break;
+				}
+				ret.Add(this.getSORByKey(number.Value));
+			}
+			return (GarbeVelServices.SOR[])ret.ToArray(typeof(GarbeVelServices.SOR));
 		}
 		#endregion
 
@@ -4092,6 +4287,65 @@ namespace JalreVel {
 
 			outputresponse.Position = 0;
 			return XmlReader.Create(outputresponse);
+		}
+
+		private string RequireGroup()
+		{
+			if(this.groupHeader == null || this.groupHeader.Group == null || this.groupHeader.Group == "")
+			{
+				throw new ArgumentException("Group is required.", "Group");
+			}
+			return this.groupHeader.Group;
+		}
+
+		/// <summary>
+		/// Sends the request and runs ErrorCheck.xslt over the reply, which raises on an error reply.
+		/// Failures surface as ApplicationException with the base message.
+		/// </summary>
+		private XmlDocument SendAndCheck(XmlDocument xmlRequest, string operation)
+		{
+			try
+			{
+				SyncRequest ob;
+				if((ob = PRIRORIORequestManager.SendRequest(this, _endpoint, _cpBSNOB.Product, _cpBSNOB.Server, true, xmlRequest)).ErrorOccurred)
+				{
+					throw new ApplicationException("Communication error during " + operation + ". " + ob.ErrorMessage);
+				}
+				XsltArgumentList args = new XsltArgumentList();
+				args.AddExtensionObject("urn:JalreVel.PRIRORIOExtension", new PRIRORIOExtension());
+				XmlDocument xmlProcessed = new XmlDocument();
+				xmlProcessed.Load(this.TransformXmlDoc(ob.Response, args, Utils.GetTransform("JalreVel.Templates.ErrorCheck.xslt")));
+				return ob.Response;
+			}
+			catch(Exception ex)
+			{
+				throw new ApplicationException(ex.GetBaseException().Message);
+			}
+		}
+
+		private bool ExecuteAndCheck(string proc, ListDictionary parameters)
+		{
+			this.SendAndCheck(PRIRORIORequestBuilder.CreateExecute(proc, parameters, null, _cpBSNOB), "Execute." + proc);
+			return true;
+		}
+
+		/// <summary>
+		/// PRINT or VOID of a repair order, as printInvoiceByKey and voidInvoiceByKey do for invoices.
+		/// </summary>
+		private bool ExecuteRODocument(string action, string ROId, string PrinterId)
+		{
+			string group = this.RequireGroup();
+			if(PrinterId == null || PrinterId == "")
+			{
+				throw new ArgumentException("Print queue number is required.", "PrinterId");
+			}
+
+			ListDictionary parameters = new ListDictionary();
+			parameters.Add("Action", action);
+			parameters.Add("GroupName", Substring2(group, 0, 25));
+			parameters.Add("OrderNumber", Substring2(ROId, 0, 10));
+			parameters.Add("PrintQueue", PrinterId);
+			return this.ExecuteAndCheck("RepairOrder", parameters);
 		}
 
 		#region IPartFormatter Members

@@ -32,7 +32,7 @@ namespace JalreVel
                 ghdr.LocList = "1";
 
                 // Any exception is swallowed, and null is returned.
-                part = service.getPartByKey( partKeys, "100052", CustomerTypeEnum.CU, false, null, "RO");
+                part = service.getPartByKey( partKeys, "100052", CustomerTypeEnum.Unknown, false, null, "RO");
             }
             catch ( Exception )
             {

@@ -5,7 +5,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// Identifies a customer by id and, optionally, by type.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class CustomerKey {
         
         public string CustomerId;

@@ -6,7 +6,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// A price for one part, customer and transaction type.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class CustomerPrice {
         
         public string PartNum;

@@ -16,5 +16,8 @@ namespace GarbeVelServices
         Wholesale,
         Bodyshop,
         Other,
+        Cash,
+        Undefined,
+        all,
     }
 }

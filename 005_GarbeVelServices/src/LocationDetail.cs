@@ -5,7 +5,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// Where a located part can be found, with contact and address details for that place.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class LocationDetail {
         
         public string BusinessName;

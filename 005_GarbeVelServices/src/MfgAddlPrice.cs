@@ -5,7 +5,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// A named extra price, written as two attributes on one element.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class MfgAddlPrice {
         
         [System.Xml.Serialization.XmlAttributeAttribute()]

@@ -6,7 +6,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// Part master record with stock, prices, bins and replacements.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class Part {
         
         public string PartNum;

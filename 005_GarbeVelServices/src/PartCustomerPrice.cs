@@ -6,7 +6,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// Customer price attached to a Part record.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class PartCustomerPrice {
         
         public string CustomerId;

@@ -5,7 +5,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// Key for a part lookup.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class PartKey {
         
         public string PartNum;

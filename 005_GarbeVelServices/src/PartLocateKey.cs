@@ -5,7 +5,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// Lookup key for finding a part. Qty is always sent, even when it is 0.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class PartLocateKey {
         
         public string PartNum;

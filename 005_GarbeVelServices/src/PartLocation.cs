@@ -5,7 +5,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// A requested part plus the places that have it.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class PartLocation {
         
         public string PartNum;

@@ -7,7 +7,7 @@ namespace GarbeVelServices {
     /// Repair order header with labor and part lines. Identifiers, dates and times are all strings,
     /// and this class checks no format.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class RO {
         
         public string ROId;

@@ -6,7 +6,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// A part line on a repair order. LaborLineNum ties it to a labor line.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class ROPartDetail {
         
         public string PartNum;

@@ -22,17 +22,17 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/getROByKey", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlElementAttribute("RO", Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("RO", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         RO getROByKey(string ROId);
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/getROHeaderByKey", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlElementAttribute("RO", Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("RO", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         RO getROHeaderByKey(string ROId);
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/getRODetailsByKey", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlElementAttribute("RO", Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("RO", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         RO getRODetailsByKey(string ROId);
         
         /// <summary>
@@ -43,18 +43,18 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/createROByValue", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        void createROByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")] ref RO RO);
+        void createROByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref RO RO);
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/updateROByValue", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        void updateROByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")] ref RO RO);
+        void updateROByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref RO RO);
         
         /// <summary>
         /// Parts are sent inside a whole RO, through the same by-ref exchange as create and update.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/addPartsToRO", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        void addPartsToRO([System.Xml.Serialization.XmlElementAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")] ref RO RO);
+        void addPartsToRO([System.Xml.Serialization.XmlElementAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref RO RO);
         
         /// <summary>
         /// The outcome comes back as a bool read from a "Success" element. The same element name is
@@ -98,8 +98,8 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/queryROByStatus", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlArrayAttribute("ROs", Namespace="http://services.example/GarbeVelObjects.xsd")]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayAttribute("ROs", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         RO[] queryROByStatus(TransStatusEnum ROStatus, int MaxResults);
         
         /// <summary>
@@ -108,8 +108,8 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/ROService.wsdl/queryROHeaderByCrossRef", RequestNamespace="http://services.example/GarbeVel/ROService.wsdl", ResponseNamespace="http://services.example/GarbeVel/ROService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlArrayAttribute("ROs", Namespace="http://services.example/GarbeVelObjects.xsd")]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayAttribute("ROs", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         RO[] queryROHeaderByCrossRef(string CrossRef, ROCrossRefTypeEnum CrossRefType, int MaxResults);
     }
 
@@ -122,17 +122,17 @@ namespace GarbeVelServices {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/SORService.wsdl/getSORByKey", RequestNamespace="http://services.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://services.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         SOR getSORByKey(string SORId);
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/SORService.wsdl/getSORHeaderByKey", RequestNamespace="http://services.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://services.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         SOR getSORHeaderByKey(string SORId);
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/SORService.wsdl/getSORDetailsByKey", RequestNamespace="http://services.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://services.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         SOR getSORDetailsByKey(string SORId);
         
         /// <summary>
@@ -141,8 +141,8 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/SORService.wsdl/querySORByRefId", RequestNamespace="http://services.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://services.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlArrayAttribute("SpecialOrders", Namespace="http://services.example/GarbeVelObjects.xsd")]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayAttribute("SpecialOrders", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         SOR[] querySORByRefId(string RefId, RefIdTypeEnum RefType, int MaxResults);
         
         /// <summary>
@@ -151,11 +151,11 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/SORService.wsdl/createSORByValue", RequestNamespace="http://services.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://services.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        void createSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")] ref SOR SOR);
+        void createSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref SOR SOR);
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/SORService.wsdl/updateSORByValue", RequestNamespace="http://services.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://services.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        void updateSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")] ref SOR SOR);
+        void updateSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref SOR SOR);
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/SORService.wsdl/closeSORByKey", RequestNamespace="http://services.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://services.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
@@ -191,8 +191,8 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/VehicleInfoService.wsdl/getVehicleByKey", RequestNamespace="http://services.example/GarbeVel/VehicleInfoService.wsdl", ResponseNamespace="http://services.example/GarbeVel/VehicleInfoService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
-        [return: System.Xml.Serialization.XmlArrayAttribute("Vehicles", Namespace="http://services.example/GarbeVelObjects.xsd")]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://services.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayAttribute("Vehicles", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         Vehicle[] getVehicleByKey(string[] VehicleId);
         
         /// <summary>
@@ -203,7 +203,7 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://services.example/GarbeVel/VehicleInfoService.wsdl/getVehicleByTemplate", RequestNamespace="http://services.example/GarbeVel/VehicleInfoService.wsdl", ResponseNamespace="http://services.example/GarbeVel/VehicleInfoService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped, RequestElementName="queryVehicleByTemplateResponse")]
         [System.Web.Services.WebMethodAttribute()]
-        void queryVehicleByTemplate([System.Xml.Serialization.XmlArrayAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")] [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://services.example/GarbeVelObjects.xsd")] ref Vehicle[] Vehicles);
+        void queryVehicleByTemplate([System.Xml.Serialization.XmlArrayAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false, Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref Vehicle[] Vehicles);
     }
     
     /// <summary>
@@ -212,7 +212,7 @@ namespace GarbeVelServices {
     /// local numeric values. In most of these enums Unknown is the first member, so an unassigned
     /// field defaults to Unknown.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum InvoiceTypeEnum {
         
         Unknown,
@@ -226,9 +226,11 @@ namespace GarbeVelServices {
         CreditMemo,
         
         Other,
+        
+        Unspecified,
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum MatchTypeEnum {
         
         Unknown,
@@ -238,7 +240,7 @@ namespace GarbeVelServices {
         Like,
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum PriceContextEnum {
         
         Unknown,
@@ -254,7 +256,7 @@ namespace GarbeVelServices {
     /// Here All comes first and Unknown last. An unassigned ROCrossRefTypeEnum is therefore All,
     /// unlike the other enums in this file, where the default is Unknown.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum ROCrossRefTypeEnum {
         
         All,
@@ -276,7 +278,7 @@ namespace GarbeVelServices {
         Unknown,
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum RefIdTypeEnum {
         
         Unknown,
@@ -296,7 +298,7 @@ namespace GarbeVelServices {
         Other,
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum ReplacementTypeEnum {
         
         Unknown,
@@ -316,7 +318,7 @@ namespace GarbeVelServices {
     /// Used as the filter in queryROByStatus. The default member is Unknown, which is sent when no
     /// status is set.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum TransStatusEnum {
         
         Unknown,
@@ -330,13 +332,15 @@ namespace GarbeVelServices {
         Hold,
         
         Other,
+        
+        AnyVoid,
     }
     
     /// <summary>
     /// The member names are lowercase, and that exact casing is the wire text. Changing the case
     /// breaks matching. The default is none.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public enum UpdateActionTypeEnum {
         
         none,

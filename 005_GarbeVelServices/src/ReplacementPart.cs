@@ -6,7 +6,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// A substitute for a part.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class ReplacementPart {
         
         public string ReplacementPartNum;

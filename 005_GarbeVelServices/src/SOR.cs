@@ -5,7 +5,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// Special order header. Its lines travel as repeated SORDetail child elements.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class SOR {
         
         public string SORId;

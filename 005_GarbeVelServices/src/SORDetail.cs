@@ -6,7 +6,7 @@ namespace GarbeVelServices {
     /// <summary>
     /// One line of a special parts order.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class SORDetail {
         
         public string LineNum;

@@ -17,7 +17,7 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/SORService.wsdl/getSORByKey", RequestNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         public abstract SOR getSORByKey(string SORId);
         
         /// <summary>
@@ -26,7 +26,7 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/SORService.wsdl/getSORHeaderByKey", RequestNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         public abstract SOR getSORHeaderByKey(string SORId);
         
         /// <summary>
@@ -34,7 +34,7 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/SORService.wsdl/getSORDetailsByKey", RequestNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SOR", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
         public abstract SOR getSORDetailsByKey(string SORId);
         
         /// <summary>
@@ -43,8 +43,8 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/SORService.wsdl/querySORByRefId", RequestNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlArrayAttribute("SpecialOrders", Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd", IsNullable=false)]
+        [return: System.Xml.Serialization.XmlArrayAttribute("SpecialOrders", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd", IsNullable=false)]
         public abstract SOR[] querySORByRefId(string RefId, RefIdTypeEnum RefType, int MaxResults);
         
         /// <summary>
@@ -53,7 +53,7 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/SORService.wsdl/createSORByValue", RequestNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public abstract void createSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")] ref SOR SOR);
+        public abstract void createSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref SOR SOR);
 
         /// <summary>
         /// Also ref, so the updated order is echoed back to the caller. The UpdateAction and
@@ -61,7 +61,7 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/SORService.wsdl/updateSORByValue", RequestNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/SORService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public abstract void updateSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")] ref SOR SOR);
+        public abstract void updateSORByValue([System.Xml.Serialization.XmlElementAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] ref SOR SOR);
         
         /// <summary>
         /// Only a boolean comes back, in an unqualified "Success" element, so the caller learns no

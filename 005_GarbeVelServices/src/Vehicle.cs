@@ -7,7 +7,7 @@ namespace GarbeVelServices {
     /// Vehicle record used both as a query template and as a result. Dates, year and mileage are
     /// plain strings, so this class checks no format.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
     public class Vehicle {
         
         public string VehicleId;

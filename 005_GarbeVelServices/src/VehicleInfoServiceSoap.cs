@@ -17,8 +17,8 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/VehicleInfoService.wsdl/getVehicleByKey", RequestNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlArrayAttribute("Vehicles", Namespace="http://partsvc.example/GarbeVelObjects.xsd")]
-        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd", IsNullable=false)]
+        [return: System.Xml.Serialization.XmlArrayAttribute("Vehicles", Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd", IsNullable=false)]
         public abstract Vehicle[] getVehicleByKey(string[] VehicleId);
         
         /// <summary>
@@ -27,6 +27,6 @@ namespace GarbeVelServices {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/VehicleInfoService.wsdl/getVehicleByTemplate", RequestElementName="queryVehicleByTemplateResponse", RequestNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public abstract void queryVehicleByTemplate([System.Xml.Serialization.XmlArrayAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd")] [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://partsvc.example/GarbeVelObjects.xsd", IsNullable=false)] ref Vehicle[] Vehicles);
+        public abstract void queryVehicleByTemplate([System.Xml.Serialization.XmlArrayAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd", IsNullable=false)] ref Vehicle[] Vehicles);
     }
 }

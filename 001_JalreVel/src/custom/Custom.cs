@@ -1,0 +1,4 @@
+// The namespace of the src/custom folder, which PRIRORIOIntgService imports; nothing in it is used.
+namespace JalreVel.src.custom
+{
+}
