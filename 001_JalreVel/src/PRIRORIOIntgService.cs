@@ -2989,7 +2989,15 @@ namespace JalreVel {
 
 			// As createSORByValue: a number of document type R, the header ADD (a failed header
 			// hands the number back), then the part lines.
-			string DocNumber = this.GetNextNumber("R");
+			string DocNumber;
+			try
+			{
+				DocNumber = this.GetNextNumber("R");
+			}
+			catch(Exception ex)
+			{
+				throw new ApplicationException(ex.GetBaseException().Message);
+			}
 			ListDictionary parameters = new ListDictionary();
 			parameters.Add("Action", "ADD");
 			parameters.Add("GroupName", Substring2(group, 0, 25));
