@@ -17,3 +17,13 @@ public enum LicenseCheckResult
 	NoLicense,
 	Abused
 }
+
+namespace com.dortatro.Licensing.Library
+{
+	/// <summary>
+	/// The result that IClientLicenseValidator.validate returns.
+	/// </summary>
+	public class ClientLicenseValidatorData
+	{
+	}
+}

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using DALTETEC.Licensing.Clients.VBNet;
 
 using com.dortatro.Licensing.Library.Logger;
 using com.dortatro.Licensing.Library.Exceptions;

@@ -30,6 +30,7 @@ namespace com.dortatro.Licensing.Library
         private DateTime fileDateTime;
         private object changedLock = new object();
         private static String licenceFileLock;
+        private FileSystemWatcher watcher;
         #endregion private fields
 
         /// <summary>
@@ -123,6 +124,11 @@ namespace com.dortatro.Licensing.Library
             // startup is ignored.
             fileDateTime = File.GetLastWriteTime(filename);
             readDocFromDisk();
+            watcher = new FileSystemWatcher(Path.GetDirectoryName(filename), Path.GetFileName(filename));
+            watcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.Size;
+            watcher.Changed += new FileSystemEventHandler(reloadFileOnChange);
+            watcher.Created += new FileSystemEventHandler(reloadFileOnChange);
+            watcher.EnableRaisingEvents = true;
         }
 
         private void CheckLicenseFile()
@@ -375,13 +381,11 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
                 xLicense.AppendChild(txt);
                 txt.AppendChild(xDoc.CreateTextNode(license.ApplicationString));
 
-                // The lowercase hh pattern gives a 12-hour clock with no AM/PM, so 14:30 is
-                // written as 02:30, unlike DATE_FORMAT, which uses HH.
-                string start = license.StartDate.ToString("yyyyMMdd hh:mm:ss", enCulture);
+                string start = license.StartDate.ToString(DATE_FORMAT, enCulture);
                 xLicense.AppendChild(txt = xDoc.CreateElement(XmlConstants.START_DATE_ELEMENT));
                 txt.AppendChild(xDoc.CreateTextNode(start));
 
-                string end = license.EndDate.ToString("yyyyMMdd hh:mm:ss", enCulture);
+                string end = license.EndDate.ToString(DATE_FORMAT, enCulture);
                 xLicense.AppendChild(txt = xDoc.CreateElement(XmlConstants.END_DATE_ELEMENT));
                 txt.AppendChild(xDoc.CreateTextNode(end));
 
