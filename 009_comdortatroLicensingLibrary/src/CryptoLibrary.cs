@@ -58,7 +58,14 @@ namespace CryptoDll
 			using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
 			{
 				rsa.ImportParameters((RSAParameters)keys[applicationID]);
-				return rsa.VerifyData(data, CryptoConfig.MapNameToOID("SHA256"), signature);
+				try
+				{
+					return rsa.VerifyData(data, CryptoConfig.MapNameToOID("SHA256"), signature);
+				}
+				catch (CryptographicException)
+				{
+					return false;
+				}
 			}
 		}
 	}
