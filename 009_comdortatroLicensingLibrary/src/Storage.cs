@@ -125,9 +125,8 @@ namespace com.dortatro.Licensing.Library
             fileDateTime = File.GetLastWriteTime(filename);
             readDocFromDisk();
             watcher = new FileSystemWatcher(Path.GetDirectoryName(filename), Path.GetFileName(filename));
-            watcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.Size;
+            watcher.NotifyFilter = NotifyFilters.LastWrite;
             watcher.Changed += new FileSystemEventHandler(reloadFileOnChange);
-            watcher.Created += new FileSystemEventHandler(reloadFileOnChange);
             watcher.EnableRaisingEvents = true;
         }
 

@@ -20,9 +20,11 @@ public class LicensingTests : IDisposable
 
 	public void Dispose()
 	{
+		// A storage may still be reloading its file while the folder goes: try again.
 		foreach (string app in apps)
-			if (Directory.Exists(Path.Combine(LicensingRoot, app)))
-				Directory.Delete(Path.Combine(LicensingRoot, app), true);
+			for (int attempt = 0; attempt < 5 && Directory.Exists(Path.Combine(LicensingRoot, app)); attempt++)
+				try { Directory.Delete(Path.Combine(LicensingRoot, app), true); }
+				catch (IOException) { Thread.Sleep(200); }
 	}
 
 	/// <summary>A fresh application folder holding the two config files.</summary>
