@@ -14,7 +14,7 @@ namespace PERWebServices
         public Stream GetConfigurationFile(string file)
         {
             string path = SIPConfig.getConfigLocationPath() + "\\usercfg\\" + file;
-            if (file.IndexOfAny(Path.GetInvalidFileNameChars()) > -1 || !File.Exists(path))
+            if (!File.Exists(path))
             {
                 WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.NotFound;
                 return null;
