@@ -22,7 +22,7 @@
 //       unknown part: 101; missing PartDesc, MfgCode, Cost, ListPrice, CompPrice, SalePrice filled from the part and
 //       the document's customer; FillQty=SaleQty=min(OrderQty, on hand), taken from stock (0 on quotes).
 //       UPDATE copies the sent attributes (not keys, Action, GroupName, PrintQueue, LabelPrintQueue, DetailLineCount,
-//       Total*); FillQty="" refills. VOID: Status="V", VoidDate. PRINT: Status="C", CloseDate, LastPrintQueue.
+//       TotalParts/Labor/RO); FillQty="" refills. VOID: Status="V", VoidDate. PRINT: Status="C", CloseDate, LastPrintQueue.
 //       UPDATE/VOID/PRINT/line ADD on a void document: 103.
 //     PartMaster READ (PartNumber, MfgCode = catalog or empty): catalog attributes Description Classification Cost
 //       List Trade Comp [Exchange NewPartNumber SupersedeCode] MfgCode; also parts no group stocks.
@@ -514,7 +514,7 @@ namespace PrirorioStandIn
 
         static XElement Find(XElement container, Kind kind, XElement req)
         {
-            return Match(container, kind, req) ?? throw new EoError(100, kind.Element + " " + string.Join("/",
+            return Match(container, kind, req) ?? throw new EoError(kind.Element == "Part" ? 101 : 100, kind.Element + " " + string.Join("/",
                 kind.Keys.Select(k => Attr(req, k)).Where(v => !string.IsNullOrEmpty(v))) + " not found.");
         }
 
@@ -530,7 +530,8 @@ namespace PrirorioStandIn
 
         static bool Skipped(string name)
         {
-            return name == "Action" || name == "GroupName" || name == "PrintQueue" || name == "LabelPrintQueue" || name == "DetailLineCount" || name.StartsWith("Total");
+            return name == "Action" || name == "GroupName" || name == "PrintQueue" || name == "LabelPrintQueue" || name == "DetailLineCount"
+                || name == "TotalParts" || name == "TotalLabor" || name == "TotalRO";
         }
 
         static void Copy(XElement target, XElement record)
