@@ -18,11 +18,12 @@
 //       A line request carries its document's keys. Empty keys after the first are not compared.
 //       Document headers get DetailLineCount, TotalParts (sum SalePrice*OrderQty|QuantityOrdered), and for repair
 //       orders TotalLabor (sum LaborValue) and TotalRO. Header ADD: Status="O", OpenDate, CustomerName from
-//       CustomerNumber (unknown customer: 110). Line ADD: LineNumber/PartSeq = last + 1 (the sent one is replaced);
+//       CustomerNumber (unknown customer: 110), on repair orders VIN Year Make Model License Tag from VehidID. Line ADD: LineNumber/PartSeq = last + 1 (the sent one is replaced);
 //       unknown part: 101; missing PartDesc, MfgCode, Cost, ListPrice, CompPrice, SalePrice filled from the part and
 //       the document's customer; FillQty=SaleQty=min(OrderQty, on hand), taken from stock (0 on quotes).
 //       UPDATE copies the sent attributes (not keys, Action, GroupName, PrintQueue, LabelPrintQueue, DetailLineCount,
-//       TotalParts/Labor/RO); FillQty="" refills. VOID: Status="V", VoidDate. PRINT: Status="C", CloseDate, LastPrintQueue.
+//       TotalParts/Labor/RO); FillQty="" refills. VOID: Status="V", VoidDate. PRINT: LastPrintQueue (PrintQueue or
+//       LabelPrintQueue), and on a document Status="C", CloseDate (printing closes it).
 //       UPDATE/VOID/PRINT/line ADD on a void document: 103.
 //     PartMaster READ (PartNumber, MfgCode = catalog or empty): catalog attributes Description Classification Cost
 //       List Trade Comp [Exchange NewPartNumber SupersedeCode] MfgCode; also parts no group stocks.
@@ -39,10 +40,12 @@
 //     GetSet EOName  verb=EXACT|LIKE|TRY?key=name (TRY: exact, else prefix, else contains), verb=PHONE?key=digits
 //                    (Phone/AlternatePhone/MobilePhone ending in them), SVCX=crossref:  <EOName CustomerId CustomerName
 //                    FirstName LastName AddressLine1 City State PostalCode Country Phone ... TaxCode CrossRef .../>
-//     GetSet Vehicle / any document: WITH <attr> EQ "v1" "v2"[||n] (attr of the record or of one of its lines):
-//                    <Vehicle VEHID VIN CUSTNO Make Model Year RegNum RegState TagNum .../>, documents as in Get.
+//     GetSet Vehicle / any document: WITH <attr> EQ "v1" "v2"[||n] (attr of the record or of one of its lines), or
+//                    refid[|INVOICE|QUOTE|CREDITMEMO|PREPAID|REPAIRORDER|SPECIALORDER|OTHER] (RefId and RefType I|Q|C|P|R|S|O
+//                    of the record or a line): <Vehicle VEHID VIN CUSTNO Make Model Year RegNum RegState TagNum .../>,
+//                    documents as in Get (e.g. <PartsSpecialOrder SpecialOrderNumber ...><PartsSpecialOrderDetail/>*).
 //     GetSet VinFromRO  value[|CUST|LIC|RO|STICK|TAG|VEHID|VIN|STATUS] (no suffix: any of them; VIN also by its
-//                    ending; STATUS O|C|V|H or Open|Closed|Void|Hold): <VinFromRO ...RepairOrder header attributes + totals/>
+//                    ending; STATUS O|C|V|H or OPEN|CLOSED|VOID|HOLD; VEHID is VehidID): <VinFromRO ...RepairOrder header attributes + totals/>
 //     GetSet PartsLocator  LocList|p1,p2|q1,q2|MfgCode (LocList "" = L; MfgCode required unless L): per part
 //                    <PartsLocator PartNumber Qty MfgCode LocList Found><Location Id BusinessName ContactName ContactTitle
 //                    Phone AddressLine1 City State PostalCode Country MfgCode OnHand LocatedPartNumber/>*</PartsLocator>
@@ -90,8 +93,13 @@ namespace PrirorioStandIn
         static readonly Dictionary<string, string[]> RoRefs = new Dictionary<string, string[]>
         {
             { "CUST", new[] { "CustomerNumber" } }, { "LIC", new[] { "License" } }, { "RO", new[] { "OrderNumber" } },
-            { "STICK", new[] { "Sticker" } }, { "TAG", new[] { "Tag" } }, { "VEHID", new[] { "VEHID" } }, { "VIN", new[] { "VIN" } },
+            { "STICK", new[] { "Sticker" } }, { "TAG", new[] { "Tag" } }, { "VEHID", new[] { "VehidID" } }, { "VIN", new[] { "VIN" } },
             { "STATUS", new[] { "Status" } },
+        };
+
+        static readonly Dictionary<string, string> Statuses = new Dictionary<string, string>
+        {
+            { "OPEN", "O" }, { "CLOSED", "C" }, { "VOID", "V" }, { "HOLD", "H" },
         };
 
         static PrirorioHandler()
@@ -214,11 +222,12 @@ namespace PrirorioStandIn
                         record.SetAttributeValue("Status", "V");
                         record.SetAttributeValue("VoidDate", Today);
                         break;
-                    case "PRINT":
-                        CheckNotVoid(record);
-                        record.SetAttributeValue("Status", "C");
-                        if (string.IsNullOrEmpty(Attr(record, "CloseDate"))) record.SetAttributeValue("CloseDate", Today);
-                        if (!string.IsNullOrEmpty(Attr(req, "PrintQueue"))) record.SetAttributeValue("LastPrintQueue", Attr(req, "PrintQueue"));
+                    case "PRINT":   // a document is closed by printing it; a line (part label) is only printed
+                        CheckNotVoid(parent == null ? record : container);
+                        if (kind.Detail != null) record.SetAttributeValue("Status", "C");
+                        if (kind.Detail != null && string.IsNullOrEmpty(Attr(record, "CloseDate"))) record.SetAttributeValue("CloseDate", Today);
+                        string queue = Attr(req, "PrintQueue") ?? Attr(req, "LabelPrintQueue");
+                        if (!string.IsNullOrEmpty(queue)) record.SetAttributeValue("LastPrintQueue", queue);
                         break;
                     default:
                         throw new EoError(106, "Unknown action " + action + " for " + req.Name.LocalName + ".");
@@ -238,6 +247,14 @@ namespace PrirorioStandIn
                 if (record.Attribute("OpenDate") == null) record.SetAttributeValue("OpenDate", Today);
                 XElement customer = Customer(group, Attr(record, "CustomerNumber"));
                 if (customer != null && string.IsNullOrEmpty(Attr(record, "CustomerName"))) record.SetAttributeValue("CustomerName", Attr(customer, "CustomerName"));
+                XElement vehicle = kind.Element != "RepairOrder" || string.IsNullOrEmpty(Attr(record, "VehidID")) ? null
+                    : group.Elements("Vehicle").FirstOrDefault(v => Same(Attr(v, "VEHID"), Attr(record, "VehidID")));
+                if (vehicle != null)
+                    foreach (var f in new[] { "VIN:VIN", "Year:Year", "Make:Make", "Model:Model", "License:RegNum", "Tag:TagNum" })
+                    {
+                        string[] to = f.Split(':');
+                        if (string.IsNullOrEmpty(Attr(record, to[0])) && vehicle.Attribute(to[1]) != null) record.SetAttributeValue(to[0], Attr(vehicle, to[1]));
+                    }
             }
             if (kind.Parent == null || string.IsNullOrEmpty(Attr(record, "PartNumber"))) return;
             XElement part = GroupPart(group, Attr(record, "PartNumber"), Attr(record, "MfgCode"))
@@ -424,7 +441,7 @@ namespace PrirorioStandIn
             string value = bar < 0 ? selection : selection.Substring(0, bar), type = bar < 0 ? null : selection.Substring(bar + 1).ToUpperInvariant();
             if (type != null && !RoRefs.ContainsKey(type)) throw new EoError(107, "Unknown cross-reference type '" + type + "'.");
             var fields = type == null ? RoRefs.Where(r => r.Key != "STATUS").SelectMany(r => r.Value).ToArray() : RoRefs[type];
-            if (type == "STATUS" && value.Length > 1) value = value.Substring(0, 1);   // Open|Closed|Void|Hold -> O|C|V|H
+            if (type == "STATUS" && Statuses.ContainsKey(value.ToUpperInvariant())) value = Statuses[value.ToUpperInvariant()];
             return group.Elements("RepairOrder").Where(r => fields.Any(f => Same(Attr(r, f), value)
                 || (f == "VIN" && value.Length >= 6 && (Attr(r, f) ?? "").EndsWith(value, StringComparison.OrdinalIgnoreCase)))).ToList();
         }
@@ -458,7 +475,13 @@ namespace PrirorioStandIn
             var records = group.Elements(kind.Element);
             if (string.IsNullOrWhiteSpace(selection)) return records.ToList();
             Match m = Regex.Match(selection, @"^\s*WITH\s+(\w+)\s+EQ\s+((?:""[^""]*""\s*)+)(\|\|.*)?$", RegexOptions.IgnoreCase);
-            if (!m.Success) throw new EoError(107, "Bad selection '" + selection + "'.");
+            if (!m.Success)
+            {
+                // refid[|INVOICE|QUOTE|CREDITMEMO|PREPAID|REPAIRORDER|SPECIALORDER|OTHER]: RefId, RefType = the first letter
+                string[] r = selection.Split('|');
+                return records.Where(e => new[] { e }.Concat(e.Elements()).Any(l => Same(Attr(l, "RefId"), r[0])
+                    && (r.Length < 2 || Same(Attr(l, "RefType"), r[1].Substring(0, Math.Min(1, r[1].Length)))))).ToList();
+            }
             string field = m.Groups[1].Value;
             var values = Regex.Matches(m.Groups[2].Value, "\"([^\"]*)\"").Cast<Match>().Select(v => v.Groups[1].Value).ToList();
             return records.Where(r => new[] { r }.Concat(r.Elements()).Any(e =>
