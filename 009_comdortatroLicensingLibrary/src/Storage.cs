@@ -252,6 +252,7 @@ namespace com.dortatro.Licensing.Library
         public bool Delete(string machineID, string dealerID)
             {
             bool success = false;
+            lock (licenceFileLock) {
 
             readDocFromDisk();
             // Every value goes through XPathLiteral, so quotes in IDs cannot end the literal early
@@ -264,10 +265,12 @@ namespace com.dortatro.Licensing.Library
                 writeDocToDisk();
                 success = true;
             }
+            }
             return success;
         }
         public void DeleteAllNotANY()
         {
+            lock (licenceFileLock) {
             readDocFromDisk();
             String[] dealerIds = config.DealerIDs;
             // This matches entries of every application, not just this one, and the dealer list
@@ -285,10 +288,11 @@ namespace com.dortatro.Licensing.Library
 
             }
             writeDocToDisk();
-
+            }
         }
         public void DeleteAll()
             {
+            lock (licenceFileLock) {
 
             readDocFromDisk();
 // Only entries whose ApplicationID attribute matches this instance's config are removed.
@@ -303,6 +307,7 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
 
                 }
             writeDocToDisk();
+            }
         }
 
         /// <summary>
@@ -332,10 +337,12 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
             bool success = false;
 
             // The file is reloaded first, so entries written by other processes since the last
-            // read are kept.
+            // read are kept; the lock keeps the file watch from reloading between read and write.
+            lock (licenceFileLock) {
             readDocFromDisk();
             appendToDoc(license);
             writeDocToDisk();
+            }
             // Always returns false, whatever happened; callers cannot use the result to see
             // success.
             return success;
@@ -350,12 +357,14 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
         {
             bool success = false;
 
+            lock (licenceFileLock) {
             readDocFromDisk();
             for (int i = 0; i < licenses.Length; i++)
             {
                 appendToDoc(licenses[i]);
             }
             writeDocToDisk();
+            }
 
 
             return success;
