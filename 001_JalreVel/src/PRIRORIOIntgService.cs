@@ -2888,9 +2888,7 @@ namespace JalreVel {
 		public GarbeVelServices.RO getROByKey(string ROId)
 		{
 			GarbeVelServices.RO[] ret = null;
-			// Trim runs before the null test below, so a null ROId throws NullReferenceException
-			// here, which escapes the method unwrapped, instead of the ArgumentException.
-			ROId = ROId.Trim();
+			if(ROId != null) ROId = ROId.Trim();
 			if
 				(this.groupHeader.Group == null || 
 					this.groupHeader.Group == "")
