@@ -20,9 +20,7 @@ namespace PERConfigLogger {
                 // ever written.
                 xmlDoc.Load(filepath);
             }
-            // Every "/" is stripped from the path, not replaced, so "logs/app.log" becomes
-            // "logsapp.log"; backslash separators are kept.
-            LogFilePath = FilePathValue.Replace("/", "");
+            LogFilePath = FilePathValue;
         }
         /// <summary>
         /// It will create log entry if Logger is switched to ON in configuration XML file

@@ -1102,7 +1102,7 @@ namespace PERConfiguration
 				IBootstrapServiceSoap zTCADPHandler = (IBootstrapServiceSoap)prov[0].Handler;
 				// Get the startup data from the remote PRIRORIO Service
 				XmlElement[] startupData=null;
-				zTCADPHandler.getStartupData(out startupData);
+				zTCADPHandler.getStartupData(ref startupData);
 				foreach (XmlElement elem in startupData)
 				{
 					XmlNodeList groupNodes = elem.GetElementsByTagName("Group");
