@@ -182,7 +182,7 @@ namespace BackEnd.Tests
 			string savedFolder = (string)folder.GetValue(null);
 			folder.SetValue(null, dir);
 			Process old = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(typeof(object).Assembly.Location), "mono-service.exe")
-				+ "\" --no-daemon \"-l:" + lockFile + "\" \"" + service + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+				+ "\" \"-l:" + lockFile + "\" \"" + service + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
 			try
 			{
 				Assert.True(Wait(() => File.Exists(dir + "/events") && File.ReadAllText(dir + "/events") == "start\n"));
