@@ -38,7 +38,8 @@ namespace BackEnd.Tests
 
 		PERConfigurationForm Open()
 		{
-			form = new PERConfigurationForm();
+			// A dialog at start (an error or the administrator check) fails the test instead of blocking it.
+			Assert.Null(Dialog(() => form = new PERConfigurationForm()));
 			form.Show();
 			Application.DoEvents();
 			return form;
@@ -51,8 +52,10 @@ namespace BackEnd.Tests
 		static string Node(string file, string xpath) { var d = new XmlDocument(); d.Load(file); return d.SelectSingleNode(xpath).InnerText; }
 		string RegistrySettings() => Node(Cfg + "PQGarbeVelRegistry.xml", "/Registry/Service/Settings");
 
-		// Runs the handler and returns the caption and text of the dialog it opens, closing it.
-		string ClickThroughDialog(string handler)
+		string ClickThroughDialog(string handler) => Dialog(() => Click(form, handler));
+
+		// Runs the action and returns the caption and text of the dialog it opens, closing it.
+		string Dialog(Action action)
 		{
 			string seen = null;
 			var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -66,7 +69,7 @@ namespace BackEnd.Tests
 				open.Close();
 			};
 			timer.Start();
-			Click(form, handler);
+			action();
 			timer.Dispose();
 			return seen;
 		}
