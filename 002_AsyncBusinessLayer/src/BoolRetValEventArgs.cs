@@ -1,5 +1,5 @@
 using GarbeVel.ClientInterfaces;
-using GarbeVel.ClientServices;
+using GarbeVel.ClientInterfaces;
 using System;
 using System.Web.Services.Protocols;
 

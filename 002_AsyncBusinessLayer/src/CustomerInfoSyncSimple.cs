@@ -79,7 +79,7 @@ namespace AsyncBusinessLayer
 				catch {}
 				
 				GarbeVelServices.Customer[] providerData = 
-					myProvider.queryCustomerByPhone(Phone, CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
+					myProvider.queryCustomerByPhone(Phone, GarbeVelServices.CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
 
 				// If the provider returns null, rc stays null and the call still reports code "0".
 				// Callers must treat a null result with "OK" as no data.
@@ -150,7 +150,7 @@ namespace AsyncBusinessLayer
 				catch {}
 				
 				GarbeVelServices.Customer[] results = 
-					myProvider.queryCustomerByName(CustName, CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
+					myProvider.queryCustomerByName(CustName, GarbeVelServices.CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
 
 				if (results != null)
 				{
@@ -358,7 +358,7 @@ namespace AsyncBusinessLayer
 				catch {}
 				
 				GarbeVelServices.Customer[] results = 
-					myProvider.queryCustomerByCrossRef(CrossRef, CustomerTypeEnum.all, MaxResults);
+					myProvider.queryCustomerByCrossRef(CrossRef, GarbeVelServices.CustomerTypeEnum.all, MaxResults);
 
 				if (results != null)
 				{

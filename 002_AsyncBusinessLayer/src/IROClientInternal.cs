@@ -26,7 +26,7 @@ namespace AsyncBusinessLayer
 		/// <summary>
 		/// Adds the part rows carried in RO to the repair order and returns the result.
 		/// </summary>
-		ROs addPartsToRO(object RequestContext, ROs.RORow[] RO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);
+		ROs addPartsToRO(object RequestContext, ROs.RORow[] RO, TransactionStateWritable tsw);
 
 		ROs updateROByValue(object RequestContext, ROs.RORow[] Changes, TransactionStateWritable tsw);
 

@@ -2,8 +2,8 @@ using System;
 using System.Web;
 using GarbeVel;
 using GarbeVel.ClientDatasets;
-using GarbeVel.ClientServices;
-using GarbeVel.Server.Data;
+using GarbeVel.ClientInterfaces;
+using GarbeVelServices;
 using AsyncUIHelper;
 using System.Web.Services;
 

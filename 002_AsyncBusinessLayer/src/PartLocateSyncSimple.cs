@@ -10,7 +10,7 @@ namespace AsyncBusinessLayer
 	/// <summary>
 	/// Synchronous implementation of PartLocate business object.
 	/// </summary>
-	internal class PartLocateSyncSimple : GarbeVel.ClientInterfaces.IPartLocateClientInternal
+	internal class PartLocateSyncSimple : IPartLocateClientInternal
 	{
 		public event System.EventHandler StillWorkingOnRequest;
 		protected virtual void FireStillWorkingOnRequest(object sender, EventArgs args)
@@ -100,7 +100,7 @@ namespace AsyncBusinessLayer
 					myPartFormatter = ((GarbeVelServices.IPartFormatter)myProxy).PartFormatter;
 				}
 				catch {};
-				AsyncBusinessLayer.SoapUtil.KeyMap myKeyMap = new AsyncBusinessLayer.SoapUtil.KeyMap(myPartFormatter);
+				KeyMap myKeyMap = new KeyMap(myPartFormatter);
 				ArrayList myLookupKeyList = new ArrayList(LookupKeys.Length);
 				try
 				{

@@ -14,7 +14,7 @@ namespace AsyncBusinessLayer
 	/// The async model here is based on standard .Net delegates and therefor have an additional overhead for marshalling.
 	/// </summary>
 
-	internal class ROAsync : GarbeVel.ClientInterfaces.IROClientInternal
+	internal class ROAsync : IROClientInternal
 	{
 		// Exposes the events as required by IROClientSide
 		public event System.EventHandler StillWorkingOnRequest
@@ -42,7 +42,7 @@ namespace AsyncBusinessLayer
 		/// <summary>
 		/// Synchronous call passed on to business object.
 		/// </summary>
-		public ROs getROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public ROs getROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, TransactionStateWritable tsw)
 		{
 			// The synchronous methods forward directly and run on the caller's thread. The Begin
 			// methods below call these same methods through a delegate.
@@ -52,12 +52,12 @@ namespace AsyncBusinessLayer
 		/// <summary>
 		/// MaxRecords is passed through unchanged, and nothing here validates its range.
 		/// </summary>
-		public ROs queryROByStatus(object RequestContext, GarbeVel.ClientInterfaces.ROStatusEnum Status, int MaxRecords, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public ROs queryROByStatus(object RequestContext, GarbeVel.ClientInterfaces.ROStatusEnum Status, int MaxRecords, TransactionStateWritable tsw)
 		{
 			return bo.queryROByStatus(RequestContext, Status, MaxRecords, tsw);
 		}
 
-		public ROs queryROHeaderByCrossRef(object RequestContext, string CrossRef, GarbeVel.ClientInterfaces.ROCrossRefTypeEnum CrossRefType, int MaxResults, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public ROs queryROHeaderByCrossRef(object RequestContext, string CrossRef, GarbeVel.ClientInterfaces.ROCrossRefTypeEnum CrossRefType, int MaxResults, TransactionStateWritable tsw)
 		{
 			return bo.queryROHeaderByCrossRef(RequestContext, CrossRef, CrossRefType, MaxResults, tsw);
 		}
@@ -72,22 +72,22 @@ namespace AsyncBusinessLayer
 			return bo.addPartsToRO(RequestContext, RO, tsw);
 		}
 
-		public ROs createROByValue(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] NewRO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public ROs createROByValue(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] NewRO, TransactionStateWritable tsw)
 		{
 			return bo.createROByValue(RequestContext, NewRO, tsw);
 		}
 
-		public bool closeROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public bool closeROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, TransactionStateWritable tsw)
 		{
 			return bo.closeROByKey(RequestContext, LookupKey, PrinterId, tsw);
 		}
 
-		public bool voidROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public bool voidROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, TransactionStateWritable tsw)
 		{
 			return bo.voidROByKey(RequestContext, LookupKey, PrinterId, tsw);
 		}
 
-		public bool printROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, bool CloseRO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public bool printROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, bool CloseRO, TransactionStateWritable tsw)
 		{
 			return bo.printROByKey(RequestContext, LookupKey, PrinterId, CloseRO, tsw);
 		}
@@ -109,9 +109,9 @@ namespace AsyncBusinessLayer
 		// the initial operation take too long.
 
 		// This creates the delegate used to pass in the synchronous call.
-		protected delegate GarbeVel.ClientDatasets.ROs getROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);	
+		protected delegate GarbeVel.ClientDatasets.ROs getROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, TransactionStateWritable tsw);	
 
-		public System.IAsyncResult BeginGetROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginGetROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			// Each call creates its own Asynchronizer, and that instance is returned inside the
 			// IAsyncResult. The matching End method needs that object to call EndInvoke. The
@@ -134,13 +134,13 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate use to pass in the synchronous vall.
-		protected delegate GarbeVel.ClientDatasets.ROs queryROByStatusEventHandler(object RequestContext, GarbeVel.ClientInterfaces.ROStatusEnum Status, int MaxRecords, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate GarbeVel.ClientDatasets.ROs queryROByStatusEventHandler(object RequestContext, GarbeVel.ClientInterfaces.ROStatusEnum Status, int MaxRecords, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// The same Asynchronizer pattern applies here; Status and MaxRecords are boxed into the
 		/// argument array.
 		/// </summary>
-		public System.IAsyncResult BeginQueryROByStatus(object RequestContext, GarbeVel.ClientInterfaces.ROStatusEnum Status, int MaxRecords, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginQueryROByStatus(object RequestContext, GarbeVel.ClientInterfaces.ROStatusEnum Status, int MaxRecords, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new queryROByStatusEventHandler(this.queryROByStatus), new object[] {RequestContext, Status, MaxRecords, tsw}));
 		}
@@ -156,13 +156,13 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate used to pass in the synchronous call.
-		protected delegate GarbeVel.ClientDatasets.ROs queryROHeaderByCrossRefEventHandler(object RequestContext, string CrossRef, GarbeVel.ClientInterfaces.ROCrossRefTypeEnum CrossRefType, int MaxRecords, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);
+		protected delegate GarbeVel.ClientDatasets.ROs queryROHeaderByCrossRefEventHandler(object RequestContext, string CrossRef, GarbeVel.ClientInterfaces.ROCrossRefTypeEnum CrossRefType, int MaxRecords, TransactionStateWritable tsw);
 
 		/// <summary>
 		/// The order of the argument array follows the delegate: CrossRef, then CrossRefType, then
 		/// MaxRecords, then tsw.
 		/// </summary>
-		public System.IAsyncResult BeginQueryROHeaderByCrossRef(object RequestContext, string CrossRef, GarbeVel.ClientInterfaces.ROCrossRefTypeEnum CrossRefType, int MaxRecords, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginQueryROHeaderByCrossRef(object RequestContext, string CrossRef, GarbeVel.ClientInterfaces.ROCrossRefTypeEnum CrossRefType, int MaxRecords, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new queryROHeaderByCrossRefEventHandler(this.queryROHeaderByCrossRef), new object[] {RequestContext, CrossRef,CrossRefType, MaxRecords, tsw}));
 		}
@@ -178,13 +178,13 @@ namespace AsyncBusinessLayer
 		/// <summary>
 		/// This creates the delegate used to pass in the synchronous call
 		/// </summary>
-		protected delegate GarbeVel.ClientDatasets.ROs updateROByValueEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] Changes, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate GarbeVel.ClientDatasets.ROs updateROByValueEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] Changes, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// tsw is shared with the worker thread. Its fields are written during the call and should
 		/// be read only after the End method returns.
 		/// </summary>
-		public System.IAsyncResult BeginUpdateROByValue(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] Changes, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginUpdateROByValue(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] Changes, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new updateROByValueEventHandler(this.updateROByValue), new object[] {RequestContext, Changes, tsw}));
 		}
@@ -198,13 +198,13 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate used to pass in the synchronous call
-		protected delegate GarbeVel.ClientDatasets.ROs addPartsToROEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] RO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate GarbeVel.ClientDatasets.ROs addPartsToROEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] RO, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// This is the same pattern as update. The RO rows are handed to the worker thread without
 		/// being copied here.
 		/// </summary>
-		public System.IAsyncResult BeginAddPartsToRO(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] RO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginAddPartsToRO(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] RO, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new addPartsToROEventHandler(this.addPartsToRO), new object[] {RequestContext, RO, tsw}));
 		}
@@ -218,13 +218,13 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate used to pass in the synchronous call
-		protected delegate GarbeVel.ClientDatasets.ROs createROByValueEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] NewRO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate GarbeVel.ClientDatasets.ROs createROByValueEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] NewRO, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// Creation runs on the worker thread. Results come back only through EndCreateROByValue
 		/// and tsw.
 		/// </summary>
-		public System.IAsyncResult BeginCreateROByValue(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] NewRO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginCreateROByValue(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] NewRO, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new createROByValueEventHandler(this.createROByValue), new object[] {RequestContext, NewRO, tsw}));
 		}
@@ -238,12 +238,12 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate used to pass in the synchronous call
-		protected delegate bool closeROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate bool closeROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// PrinterId is passed as given. Failures are reported through tsw and the boolean result.
 		/// </summary>
-		public System.IAsyncResult BeginCloseROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginCloseROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new closeROByKeyEventHandler(this.closeROByKey), new object[] {RequestContext, LookupKey, PrinterId, tsw}));
 		}
@@ -259,12 +259,12 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate used to pass in the synchronous call
-		protected delegate bool voidROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate bool voidROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// This matches the close call in shape, differing only in the target method.
 		/// </summary>
-		public System.IAsyncResult BeginVoidROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginVoidROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new voidROByKeyEventHandler(this.voidROByKey), new object[] {RequestContext, LookupKey, PrinterId, tsw}));
 		}
@@ -278,12 +278,12 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate used to pass in the synchronous call
-		protected delegate bool printROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, bool CloseRO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate bool printROByKeyEventHandler(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, bool CloseRO, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// CloseRO goes before tsw in the argument array, following the delegate's signature.
 		/// </summary>
-		public System.IAsyncResult BeginPrintROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, bool CloseRO, GarbeVel.ClientInterfaces.TransactionStateWritable tsw, System.AsyncCallback callback, object state)
+		public System.IAsyncResult BeginPrintROByKey(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] LookupKey, string PrinterId, bool CloseRO, TransactionStateWritable tsw, System.AsyncCallback callback, object state)
 		{
 			return(new AsyncUIHelper.Asynchronizer(callback, state).BeginInvoke(new printROByKeyEventHandler(this.printROByKey), new object[] {RequestContext, LookupKey, PrinterId, CloseRO, tsw}));
 		}
@@ -297,7 +297,7 @@ namespace AsyncBusinessLayer
 		}
 
 		// This creates the delegate used to pass in the synchronous call
-		protected delegate bool printPickListFromROEventHandler(object RequestContext, string ROId, string PrinterId, bool NewPartsOnly, GarbeVel.ClientInterfaces.TransactionStateWritable tsw);													
+		protected delegate bool printPickListFromROEventHandler(object RequestContext, string ROId, string PrinterId, bool NewPartsOnly, TransactionStateWritable tsw);													
 
 		/// <summary>
 		/// NewPartsOnly is boxed fourth, ahead of tsw, to match printPickListFromROEventHandler.

@@ -3,7 +3,7 @@ namespace AsyncBusinessLayer
    using System;
    using System.Web.Services;
    using GarbeVel.ClientDatasets;
-   using ClientInterfaces;
+   using GarbeVel.ClientInterfaces;
    using AsyncUIHelper;
    using ServiceLocator;
 

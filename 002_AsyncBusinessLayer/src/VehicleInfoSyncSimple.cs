@@ -39,7 +39,7 @@ namespace AsyncBusinessLayer
 		/// errorCode "1".
 		/// </summary>
 		public Vehicles getVehicleByKey(object RequestContext,
-			Vehicles.VehicleRow[] LookupKeys, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+			Vehicles.VehicleRow[] LookupKeys, TransactionStateWritable tsw)
 		{
 			Vehicles retVal = null;
 			Vehicles typedDs = null;
@@ -161,7 +161,7 @@ namespace AsyncBusinessLayer
 		/// Accepts exactly one template row; null, empty or more than one throws before any
 		/// provider call, without setting tsw.
 		/// </summary>
-		public Vehicles queryVehicleByTemplate(object RequestContext, GarbeVel.ClientDatasets.Vehicles.VehicleRow[] LookupKeys, GarbeVel.ClientInterfaces.TransactionStateWritable tsw)
+		public Vehicles queryVehicleByTemplate(object RequestContext, GarbeVel.ClientDatasets.Vehicles.VehicleRow[] LookupKeys, TransactionStateWritable tsw)
 		{
 			Vehicles retVal = null;
 			string providerId="";
@@ -211,10 +211,10 @@ namespace AsyncBusinessLayer
 					// A CustomerType string that is not a case-sensitive enum name falls back to
 					// Undefined instead of failing the query.
 					if (!LookupKeys[0].IsCustomerTypeNull()) {
-						tmpl[0].CustomerType = (CustomerTypeEnum)Enum.Parse(typeof(CustomerTypeEnum),LookupKeys[0].CustomerType,false);
+						tmpl[0].CustomerType = (GarbeVelServices.CustomerTypeEnum)Enum.Parse(typeof(GarbeVelServices.CustomerTypeEnum),LookupKeys[0].CustomerType,false);
 					}
 				} catch (Exception) {
-					tmpl[0].CustomerType = CustomerTypeEnum.Undefined;
+					tmpl[0].CustomerType = GarbeVelServices.CustomerTypeEnum.Undefined;
 				}
 				if (!LookupKeys[0].IsEngineSummaryNull()) {
 					tmpl[0].EngineSummary = LookupKeys[0].EngineSummary;

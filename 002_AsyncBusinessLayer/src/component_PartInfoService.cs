@@ -98,7 +98,7 @@ namespace AsyncBusinessLayer
 			// overload.
 			if (myTransactionState == null)
 			{
-				myTransactionState = new GarbeVelServices.TransactionStateWritable();
+				myTransactionState = new TransactionStateWritable();
 			}
 			else
 			{
@@ -108,7 +108,7 @@ namespace AsyncBusinessLayer
 				}
 				catch
 				{
-					myTransactionState = new GarbeVelServices.TransactionStateWritable();
+					myTransactionState = new TransactionStateWritable();
 				}
 			}
 			Parts LookupCopy = null;
@@ -166,7 +166,7 @@ namespace AsyncBusinessLayer
 							{
 								// The parse is case-sensitive and its result is discarded, so an
 								// unknown transaction type never stops the copy.
-								PriceContextEnum TransTypeEnum = (PriceContextEnum) Enum.Parse(typeof(PriceContextEnum), CustomerKeyTransactionType, false); // Validate
+								GarbeVelServices.PriceContextEnum TransTypeEnum = (GarbeVelServices.PriceContextEnum) Enum.Parse(typeof(GarbeVelServices.PriceContextEnum), CustomerKeyTransactionType, false); // Validate
 							}
 							catch
 							{
