@@ -1,5 +1,4 @@
 using GarbeVel.ClientInterfaces;
-using GarbeVel.ClientInterfaces;
 using System;
 using System.Web.Services.Protocols;
 

@@ -85,6 +85,7 @@ namespace AsyncBusinessLayer
           
           
             DataSet ds = new DataSet();
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 IBootstrapService.getStartupData(ref ret);

@@ -49,6 +49,7 @@ namespace AsyncBusinessLayer
 				throw new ArgumentException("Phone search string was empty.", "Phone");
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				try
@@ -134,6 +135,7 @@ namespace AsyncBusinessLayer
 				(GarbeVelServices.MatchTypeEnum)Enum.Parse(typeof(GarbeVelServices.MatchTypeEnum), MatchType.ToString(),false);
 
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				ContextId = null;
@@ -196,6 +198,7 @@ namespace AsyncBusinessLayer
 
 			string ProviderId = "";
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try 
 			{
 				// Make sure we only have rows from the same source
@@ -342,6 +345,7 @@ namespace AsyncBusinessLayer
 				throw new ArgumentException("CrossRef search string was empty.", "CrossRef");
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				ContextId = null;

@@ -54,6 +54,7 @@ namespace AsyncBusinessLayer
             
             string myProviderId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // ValidateInputs first
@@ -128,6 +129,7 @@ namespace AsyncBusinessLayer
             InvoicesXE shadow;
             string myProviderId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // ValidateInputs first
@@ -263,6 +265,7 @@ namespace AsyncBusinessLayer
             DataSetHelper svcHelper = new DataSetHelper();
             string myProviderId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Validate
@@ -385,6 +388,7 @@ namespace AsyncBusinessLayer
             string myProviderId = "";
 
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // ValidateInputs first
@@ -444,6 +448,7 @@ namespace AsyncBusinessLayer
             string myProviderId = "";
 
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // ValidateInputs first
@@ -503,6 +508,7 @@ namespace AsyncBusinessLayer
             string myProviderId = "";
 
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // ValidateInputs first
@@ -560,6 +566,7 @@ namespace AsyncBusinessLayer
 
             string myProviderId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // ValidateInputs first
@@ -638,6 +645,7 @@ namespace AsyncBusinessLayer
             
             string myProviderId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 if( InvoiceId == null || InvoiceId.Length < 1 )

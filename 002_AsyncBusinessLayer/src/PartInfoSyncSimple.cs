@@ -48,6 +48,7 @@ namespace AsyncBusinessLayer
 			string myTaxCode;
 			DataSetHelper helper = new DataSetHelper();
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 
@@ -430,6 +431,7 @@ namespace AsyncBusinessLayer
 				return null;
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				GarbeVelServices.IPartInfoServiceSoap myProvider = GetProvider(ref myProviderId);
@@ -748,6 +750,7 @@ namespace AsyncBusinessLayer
 				return null;
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				GarbeVelServices.IPartInfoServiceSoap myProvider = GetProvider(ref myProviderId);

@@ -36,6 +36,7 @@ namespace AsyncBusinessLayer
 				return null;
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				// Do some initial parameter checking.

@@ -59,6 +59,7 @@ namespace AsyncBusinessLayer
             string contextId = null;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Verify input
@@ -161,6 +162,7 @@ namespace AsyncBusinessLayer
             string contextId = null;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 #region Get optional request context
@@ -254,6 +256,7 @@ namespace AsyncBusinessLayer
             string contextId = null;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 #region Get optional request context
@@ -342,6 +345,7 @@ namespace AsyncBusinessLayer
                 return data;
             }
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // For now, only one RO at a time.
@@ -486,6 +490,7 @@ namespace AsyncBusinessLayer
             string contextId = null;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Verify required fields in input parameters and set any optional parameters.
@@ -754,24 +759,101 @@ namespace AsyncBusinessLayer
         /// valid values for required fields.
         /// </summary>
         ///
-        /// <remarks>
-        /// Not supported in this version; the request always reports error code 2.
-        /// </remarks>
-        ///
         /// <param name="RequestContext"> Caller may supply values to identify a request for transaction logging
         /// purposes or for other specialized handling. As a string dictionary,
         /// RequestContext.</param>
         /// <param name="NewRO">Array of new ROs to add.</param>
         /// <param name="TransactionState">Object that holds state, status, and error
         /// values for the request.</param>
-        /// <returns>Always null.</returns>
+        /// <returns>The new RO as the server created it.</returns>
 		public GarbeVel.ClientDatasets.ROs createROByValue(object RequestContext, GarbeVel.ClientDatasets.ROs.RORow[] NewRO, TransactionStateWritable tsw)
 		{
-            // Error code "2" means the operation is not implemented, as distinct from "1" for a
-            // failure.
-            tsw.errorCode = "2";
-            tsw.errorMessage = "Not implemented.";
-            return null;
+            GarbeVel.ClientDatasets.ROs data = null;
+            GarbeVel.ClientDatasets.ROsXE ro;
+            string contextId = null;
+            string providerId = "";
+
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
+            try
+            {
+                if (NewRO == null || NewRO.Length != 1)
+                {
+                    throw new ArgumentException("Exactly one RO required.", "NewRO");
+                }
+
+                // Copy the rows to our working dataset; all of them are new, so no row actions.
+                ro = new GarbeVel.ClientDatasets.ROsXE();
+                ro.Merge(NewRO[0].Table.DataSet, false, MissingSchemaAction.Ignore);
+                ro.AcceptChanges();
+
+                #region Get optional request context
+                try
+                {
+                    contextId = (string) ((System.Collections.IDictionary) RequestContext)["ContextId"];
+                }
+                catch {}
+
+                if (contextId == null)
+                {
+                    contextId = NewRO[0].ContextId;
+                }
+                #endregion
+
+                // Find the provider
+                GarbeVelServices.IROServiceSoap provider = GetProvider(ref providerId);
+
+                // Format part numbers: every part line of a new RO is new.
+                IFormatProvider pf = null;
+                try
+                {
+                    pf = ((GarbeVelServices.IPartFormatter) provider).PartFormatter;
+                }
+                catch {}
+                foreach (GarbeVel.ClientDatasets.ROsXE.ROPartDetailRow row in ro.ROPartDetail)
+                {
+                    row.PartNum = string.Format(pf, "{0}", row.PartNum);
+                }
+
+                #region Set any SOAP headers for this call.
+                try
+                {
+                    string methodName = new StackFrame().GetMethod().Name;
+                    SoapUtil.SetSoapHeaders(RequestContext, provider, methodName);
+                }
+                catch {}
+                #endregion
+
+                #region Make the call and convert results
+                GarbeVelServices.RO[] cust = (GarbeVelServices.RO[]) DataSetHelper.ConvertDataSetToArray(ro, typeof(GarbeVelServices.RO[]), "ROs");
+                if (cust.Length != 1)
+                {
+                    throw new ApplicationException("Error converting client RO to service-side object.");
+                }
+
+                provider.createROByValue(ref cust[0]);
+
+                if (cust[0] == null)
+                {
+                    throw new ApplicationException("Provider returned a null value. The operation may or may not have succeeded.");
+                }
+                data = (GarbeVel.ClientDatasets.ROs) DataSetHelper.ConvertArrayToDataSet(cust, typeof(GarbeVelServices.RO[]), "ROs", typeof(GarbeVel.ClientDatasets.ROs), contextId, providerId);
+                if (data != null)
+                {
+                    data.AcceptChanges();
+                }
+                #endregion
+
+                tsw.errorCode = "0";
+                tsw.errorMessage = "OK";
+            }
+            catch (Exception ex)
+            {
+                tsw.errorCode = "1";
+                tsw.errorMessage = ex.Message;
+                data = null;
+            }
+
+            return data;
 		}
 
         /// <summary>
@@ -795,6 +877,7 @@ namespace AsyncBusinessLayer
             string contextId = null;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Verify required fields in input parameters and set any optional parameters.
@@ -876,6 +959,7 @@ namespace AsyncBusinessLayer
             string contextId = null;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Verify required fields in input parameters and set any optional parameters.
@@ -953,6 +1037,7 @@ namespace AsyncBusinessLayer
             string contextId = null;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Verify required fields in input parameters and set any optional parameters.
@@ -987,8 +1072,8 @@ namespace AsyncBusinessLayer
                 #region Set any SOAP headers for this call.
                 try
                 {
-                    string methodName = new StackFrame().GetMethod().Name;
-                    SoapUtil.SetSoapHeaders(RequestContext, provider, methodName);
+                    // The provider's method for this call is printRO.
+                    SoapUtil.SetSoapHeaders(RequestContext, provider, "printRO");
                 }
                 catch {}
                 #endregion
@@ -1029,6 +1114,7 @@ namespace AsyncBusinessLayer
             bool ret = false;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Verify required fields in input parameters and set any optional parameters.
@@ -1091,6 +1177,7 @@ namespace AsyncBusinessLayer
             bool ret = false;
             string providerId = "";
 
+            using (new StillWorking(this, this.FireStillWorkingOnRequest))
             try
             {
                 // Verify required fields in input parameters and set any optional parameters.

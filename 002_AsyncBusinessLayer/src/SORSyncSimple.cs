@@ -46,6 +46,7 @@ namespace AsyncBusinessLayer
 
 			string providerId = "";
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				ValidateKeys(LookupKey);
@@ -124,7 +125,57 @@ namespace AsyncBusinessLayer
 			int MaxRecords,
 			TransactionStateWritable tsw)
 		{
-			return null;
+			GarbeVel.ClientDatasets.SpecialOrders clientRetVal = null;
+			string providerId = "";
+
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
+			try
+			{
+				string context = null;
+				try
+				{
+					context = (string)((System.Collections.IDictionary)RequestContext)["ContextId"];
+				}
+				catch
+				{};
+
+				// There is no input row to take the context from.
+				if (context == null)
+					context = "";
+
+				//Retrieve the provider 
+				GarbeVelServices.ISORServiceSoap soapReference = GetProvider(ref providerId);
+
+				try
+				{
+					string currentMethodName = (new System.Diagnostics.StackFrame()).GetMethod().Name;
+					SoapUtil.SetSoapHeaders(RequestContext, soapReference, currentMethodName);
+				}
+				catch
+				{ } //ignore it-maybe the soap with attachments method doesn't expect the soap headers
+
+				// The client gives no reference type, so any type matches.
+				GarbeVelServices.SOR[] serviceRetVal = soapReference.querySORByRefId(LookupKey, GarbeVelServices.RefIdTypeEnum.Unknown, MaxRecords);
+
+				if(serviceRetVal != null)
+				{
+					clientRetVal = (GarbeVel.ClientDatasets.SpecialOrders)DataSetHelper.ConvertArrayToDataSet(
+						(object)serviceRetVal, typeof(GarbeVelServices.SOR[]), 
+						"SpecialOrders", typeof(GarbeVel.ClientDatasets.SpecialOrders),
+						context, providerId);
+				}
+
+				tsw.errorCode = "0";
+				tsw.errorMessage = "OK";
+			}
+			catch (Exception e)
+			{
+				tsw.errorCode = "1";
+				tsw.errorMessage = e.Message;
+				clientRetVal = null;
+			}
+
+			return clientRetVal;
 		}
 
 		/// <summary>
@@ -144,6 +195,7 @@ namespace AsyncBusinessLayer
 			GarbeVel.ClientDatasets.SpecialOrdersXE ds;
 
 			string providerId = "";
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				// Exactly one changed row is accepted; its whole owning DataSet is then merged, so
@@ -278,6 +330,7 @@ namespace AsyncBusinessLayer
 			DataSetHelper dsh = new DataSetHelper();
 			string providerId = "";
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				//Validate the array. It should only be 1 record
@@ -395,7 +448,38 @@ namespace AsyncBusinessLayer
 			string PrinterId,
 			TransactionStateWritable tsw)
 		{
-			return false;
+			bool retVal = false;
+
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
+			try
+			{
+				ValidateKeys(LookupKey);
+
+				//Retrieve the provider 
+				string providerId = "";
+				GarbeVelServices.ISORServiceSoap soapReference = GetProvider(ref providerId);
+				
+				try
+				{
+					string currentMethodName = (new System.Diagnostics.StackFrame()).GetMethod().Name;
+					SoapUtil.SetSoapHeaders(RequestContext, soapReference, currentMethodName);
+				}
+				catch
+				{ } //ignore it-maybe the soap with attachments method doesn't expect the soap headers
+
+				retVal = soapReference.closeSORByKey(LookupKey[0].SORId, PrinterId);
+
+				tsw.errorCode = "0";
+				tsw.errorMessage = "OK";
+			}
+			catch (Exception e)
+			{
+				tsw.errorCode = "1";
+				tsw.errorMessage = e.Message;
+				retVal = false;
+			}
+
+			return retVal;
 		}
 
 		/// <summary>
@@ -411,7 +495,38 @@ namespace AsyncBusinessLayer
 			GarbeVel.ClientDatasets.SpecialOrders.SORRow[] LookupKey,
 			TransactionStateWritable tsw)
 		{
-			return false;
+			bool retVal = false;
+
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
+			try
+			{
+				ValidateKeys(LookupKey);
+
+				//Retrieve the provider 
+				string providerId = "";
+				GarbeVelServices.ISORServiceSoap soapReference = GetProvider(ref providerId);
+				
+				try
+				{
+					string currentMethodName = (new System.Diagnostics.StackFrame()).GetMethod().Name;
+					SoapUtil.SetSoapHeaders(RequestContext, soapReference, currentMethodName);
+				}
+				catch
+				{ } //ignore it-maybe the soap with attachments method doesn't expect the soap headers
+
+				retVal = soapReference.voidSORByKey(LookupKey[0].SORId);
+
+				tsw.errorCode = "0";
+				tsw.errorMessage = "OK";
+			}
+			catch (Exception e)
+			{
+				tsw.errorCode = "1";
+				tsw.errorMessage = e.Message;
+				retVal = false;
+			}
+
+			return retVal;
 		}
 
 		/// <summary>
@@ -437,6 +552,7 @@ namespace AsyncBusinessLayer
 			bool retVal = false;
 			string context = "";
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 

@@ -54,6 +54,7 @@ namespace AsyncBusinessLayer
 				return null;
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try {
 				contextid = null;
 				try {
@@ -175,6 +176,7 @@ namespace AsyncBusinessLayer
 				throw new ArgumentException("Cannot accept more than one vehicle template.","LookupKeys");
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try {
 				contextid = null;
 				try {
