@@ -30,6 +30,7 @@ namespace com.dortatro.Licensing.Library
         private DateTime fileDateTime;
         private object changedLock = new object();
         private static String licenceFileLock;
+        private FileSystemWatcher watcher;
         #endregion private fields
 
         /// <summary>
@@ -123,6 +124,10 @@ namespace com.dortatro.Licensing.Library
             // startup is ignored.
             fileDateTime = File.GetLastWriteTime(filename);
             readDocFromDisk();
+            watcher = new FileSystemWatcher(Path.GetDirectoryName(filename), Path.GetFileName(filename));
+            watcher.NotifyFilter = NotifyFilters.LastWrite;
+            watcher.Changed += new FileSystemEventHandler(reloadFileOnChange);
+            watcher.EnableRaisingEvents = true;
         }
 
         private void CheckLicenseFile()
@@ -247,6 +252,7 @@ namespace com.dortatro.Licensing.Library
         public bool Delete(string machineID, string dealerID)
             {
             bool success = false;
+            lock (licenceFileLock) {
 
             readDocFromDisk();
             // Every value goes through XPathLiteral, so quotes in IDs cannot end the literal early
@@ -259,10 +265,12 @@ namespace com.dortatro.Licensing.Library
                 writeDocToDisk();
                 success = true;
             }
+            }
             return success;
         }
         public void DeleteAllNotANY()
         {
+            lock (licenceFileLock) {
             readDocFromDisk();
             String[] dealerIds = config.DealerIDs;
             // This matches entries of every application, not just this one, and the dealer list
@@ -280,10 +288,11 @@ namespace com.dortatro.Licensing.Library
 
             }
             writeDocToDisk();
-
+            }
         }
         public void DeleteAll()
             {
+            lock (licenceFileLock) {
 
             readDocFromDisk();
 // Only entries whose ApplicationID attribute matches this instance's config are removed.
@@ -298,6 +307,7 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
 
                 }
             writeDocToDisk();
+            }
         }
 
         /// <summary>
@@ -327,10 +337,12 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
             bool success = false;
 
             // The file is reloaded first, so entries written by other processes since the last
-            // read are kept.
+            // read are kept; the lock keeps the file watch from reloading between read and write.
+            lock (licenceFileLock) {
             readDocFromDisk();
             appendToDoc(license);
             writeDocToDisk();
+            }
             // Always returns false, whatever happened; callers cannot use the result to see
             // success.
             return success;
@@ -345,12 +357,14 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
         {
             bool success = false;
 
+            lock (licenceFileLock) {
             readDocFromDisk();
             for (int i = 0; i < licenses.Length; i++)
             {
                 appendToDoc(licenses[i]);
             }
             writeDocToDisk();
+            }
 
 
             return success;
@@ -375,13 +389,11 @@ XmlNodeList xmlNList = xElement.SelectNodes("//ClientLicense[@ApplicationID=" + 
                 xLicense.AppendChild(txt);
                 txt.AppendChild(xDoc.CreateTextNode(license.ApplicationString));
 
-                // The lowercase hh pattern gives a 12-hour clock with no AM/PM, so 14:30 is
-                // written as 02:30, unlike DATE_FORMAT, which uses HH.
-                string start = license.StartDate.ToString("yyyyMMdd hh:mm:ss", enCulture);
+                string start = license.StartDate.ToString(DATE_FORMAT, enCulture);
                 xLicense.AppendChild(txt = xDoc.CreateElement(XmlConstants.START_DATE_ELEMENT));
                 txt.AppendChild(xDoc.CreateTextNode(start));
 
-                string end = license.EndDate.ToString("yyyyMMdd hh:mm:ss", enCulture);
+                string end = license.EndDate.ToString(DATE_FORMAT, enCulture);
                 xLicense.AppendChild(txt = xDoc.CreateElement(XmlConstants.END_DATE_ELEMENT));
                 txt.AppendChild(xDoc.CreateTextNode(end));
 
