@@ -1,0 +1,384 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Xml.Linq;
+using AsyncBusinessLayer;
+using GarbeVel.ClientDatasets;
+using GarbeVel.ClientInterfaces;
+using ServiceLocator;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// The client library's jobs (002) through its public components, the locator and JalreVel.PRIRORIOIntgService against the
+    /// PRIRORIO stand-in (issue 10).
+    /// </summary>
+    public class AsyncBusinessLayerTests
+    {
+        const string Provider = "uuid:46681254-0709-4905-9BB3-815141066586";
+
+        // The request context a caller passes: its context id and the SOAP header fields (Group is required by the provider).
+        static Hashtable Ctx(params string[] more)
+        {
+            var ctx = new Hashtable { { "ContextId", "C1" }, { "Group", "MAIN" } };
+            for (int i = 0; i < more.Length; i += 2) ctx[more[i]] = more[i + 1];
+            return ctx;
+        }
+
+        static void Ok(TransactionState ts)
+        {
+            Assert.True(ts.ErrorCode == "0" && !ts.HasError, ts.ErrorCode + " " + ts.ErrorMessage);
+        }
+
+        static string Col(DataTable t, string column)
+        {
+            return string.Join("|", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => Convert.ToString(r[column])));
+        }
+
+        // A document as the stand-in keeps it, to see what the adapter sent.
+        static XElement Stored(PrirorioFixture f, string obj, string id)
+        {
+            return XDocument.Parse(f.Server.Handler.Handle(Request("<Get><Object>" + obj + "</Object><Group>MAIN</Group><ItemId>" + id + "</ItemId></Get>")))
+                .Descendants(obj).Single();
+        }
+
+        static string Request(string body)
+        {
+            return "<eoapi:Request xmlns:eoapi=\"http://www.prirorio.com/eoapi\"><Session><Connection><Product>BHPOS</Product><Server>BSNOB</Server>" +
+                "<Password>PASSWORD_PLACEHOLDER</Password></Connection>" + body + "</Session></eoapi:Request>";
+        }
+
+        static ROs.RORow RO(string id)
+        {
+            var ds = new ROs();
+            return Add(ds.RO, ds.RO.NewRORow(), r => { r.ContextId = "C1"; r.ROId = id; });
+        }
+
+        static T Add<T>(DataTable table, T row, Action<T> fill) where T : DataRow { fill(row); table.Rows.Add(row); return row; }
+
+        [Fact]
+        public void GetStartupDataGivesTheGroupsAndNeedsUpdateComparesTheEndpoint()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                DataSet ds = new BootstrapComponent().getStartupData(Ctx(), out ts);
+                Ok(ts);
+                Assert.Equal("MAIN|WEST", Col(ds.Tables["Group"], "Name"));
+                Assert.False(BootstrapComponent.NeedsUpdate(ds));
+                ds.Tables["Source"].Rows[0]["Endpoint"] = "127.0.0.1:1";
+                Assert.True(BootstrapComponent.NeedsUpdate(ds));
+            }
+        }
+
+        [Fact]
+        public void GetCustomerByKeyGivesTheProvidersCustomer()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var keys = new Customers();
+                var key = Add(keys.Customer, keys.Customer.NewCustomerRow(), r => { r.ContextId = "C1"; r.ProviderId = Provider; r.CustomerId = "1002"; r.CustomerType = "Unknown"; });
+                TransactionState ts;
+                Customers found = new CustomerInfoComponent().getCustomerByKey(Ctx(), new[] { key }, out ts);
+                Ok(ts);
+                Customers.CustomerRow c = found.Customer.FindByContextIdProviderIdCustomerId("C1", Provider, "1002");
+                Assert.Equal("SMITHSON AUTO BODY|Fleet|EX-4471", c.CustomerName + "|" + c.CustomerType + "|" + c.TaxNum);
+            }
+        }
+
+        [Fact]
+        public void CustomerSearchesFindByNamePhoneAndCrossReference()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var cc = new CustomerInfoComponent();
+                TransactionState ts1, ts2, ts3;
+                Assert.Equal("1001|1002", Col(cc.queryCustomerByName(Ctx(), "SMITH", MatchTypeEnum.Like, 10, out ts1).Customer, "CustomerId"));
+                Assert.Equal("1003", Col(cc.queryCustomerByPhone(Ctx(), "0103", MatchTypeEnum.Unknown, 10, out ts2).Customer, "CustomerId"));
+                Assert.Equal("1004|C1", Col(cc.queryCustomerByCrossRef(Ctx(), "SV1004", 10, out ts3).Customer, "CustomerId") + "|"
+                    + Col(cc.queryCustomerByCrossRef(Ctx(), "SV1004", 10, out ts3).Customer, "ContextId"));
+                Ok(ts1); Ok(ts2); Ok(ts3);
+            }
+        }
+
+        [Fact]
+        public void GetPartByKeyMergesTheProvidersPartAndCustomerPrice()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var parts = new Parts();
+                var part = Add(parts.Part, parts.Part.NewPartRow(), r => { r.ContextId = "C1"; r.PartNum = "AB-1001"; r.Qty = 2; });
+                var nof = Add(parts.Part, parts.Part.NewPartRow(), r => { r.ContextId = "C1"; r.PartNum = "ZZ-9"; });
+                var price = Add(parts.PartCustomerPrice, parts.PartCustomerPrice.NewPartCustomerPriceRow(),
+                    r => { r.PartRowParent = part; r.CustomerId = "1001"; r.CustomerType = "Unknown"; r.TransactionType = "Unknown"; });
+                TransactionState ts;
+                Parts got = new PartInfoComponent().getPartByKey(Ctx(), new[] { part, nof }, price, false, out ts);
+                Ok(ts);
+                Parts.PartRow p = got.Part.FindByContextIdPartNumPartMfg("C1", "AB-1001", "");
+                Assert.Equal("2|12|8.50|A-01-1|FD|AIR FILTER", string.Join("|", p.Qty, p.OnHand, p.Cost, p.BinSummary, p.ProviderPartMfg, p.ProviderDescription));
+                Assert.Equal("1001:12.00:" + Provider, string.Join("|", p.GetPartCustomerPriceRows().Select(c => c.CustomerId + ":" + c.Price + ":" + c.ProviderId)));
+                Assert.Equal("101", got.Part.FindByContextIdPartNumPartMfg("C1", "ZZ-9", "").ErrorCode);
+            }
+        }
+
+        [Fact]
+        public void GetCustomerPriceByKeyPricesTheRowsAndMarksThoseTheProviderRefuses()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var parts = new Parts();
+                var prices = new[] { "AB-1001", "BR-2001", "ZZ-9" }.Select(n => Add(parts.PartCustomerPrice, parts.PartCustomerPrice.NewPartCustomerPriceRow(), r => {
+                    r.PartRowParent = Add(parts.Part, parts.Part.NewPartRow(), p => { p.ContextId = "C1"; p.PartNum = n; });
+                    r.CustomerId = "1001"; r.CustomerType = "Unknown"; r.TransactionType = "Unknown"; })).ToArray();
+                TransactionState ts;
+                Parts priced = new PartInfoComponent().getCustomerPriceByKey(Ctx(), prices, false, out ts);
+                Ok(ts);
+                Assert.Equal("12.00:0|50.00:0|0:1:101", string.Join("|", priced.PartCustomerPrice.Cast<Parts.PartCustomerPriceRow>().Select(r => r.Price + ":" + r.ErrorNum + (r.ErrorNum == 1 ? ":" + r.ErrorCode : ""))));
+            }
+        }
+
+        [Fact]
+        public void AddPartsRegistersNewPartsAndMarksThoseTheProviderRefusesNotOnFile()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var parts = new Parts();
+                var known = Add(parts.Part, parts.Part.NewPartRow(), r => { r.ContextId = "C1"; r.PartNum = "FL-4001"; });
+                var onFile = Add(parts.Part, parts.Part.NewPartRow(), r => { r.ContextId = "C1"; r.PartNum = "AB-1001"; });
+                TransactionState ts;
+                Parts added = new PartInfoComponent().addParts(Ctx(), new[] { known, onFile }, out ts);
+                Ok(ts);
+                Assert.Equal("FL-4001", added.Part.FindByContextIdPartNumPartMfg("C1", "FL-4001", "").ProviderPartNum);
+                Parts.PartRow nof = added.Part.FindByContextIdPartNumPartMfg("C1", "AB-1001", "");
+                Assert.Equal("True|102|102", nof.NOF + "|" + nof.ErrorNum + "|" + nof.ErrorCode);
+            }
+        }
+
+        [Fact]
+        public void GetPartLocationByKeyGivesTheLocationsOfTheList()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var ds = new PartLocations();
+                var key = Add(ds.PartLocation, ds.PartLocation.NewPartLocationRow(), r => { r.ContextId = "C1"; r.PartNum = "AB-1001"; r.PartMfg = "FD"; r.Qty = 2; });
+                TransactionState ts;
+                PartLocations found = new PartLocateComponent().getPartLocationByKey(Ctx("LocList", "D", "MfgCode", "FD"), new[] { key }, out ts);
+                Ok(ts);
+                Assert.Equal("CAPITAL CITY MOTORS:20|PRAIRIE AUTO GROUP:2|NORTH STREET STORE:5", string.Join("|", found.PartLocation[0].GetLocationDetailRows()
+                    .Select(d => d.BusinessName + ":" + d.OnHand)));
+                Assert.Equal(Provider, found.LocationDetail[0].ProviderId);
+            }
+        }
+
+        [Fact]
+        public void GetVehicleByKeyGivesTheVehicleAndMarksAKeyWithNoProviderData()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var ds = new Vehicles();
+                var keys = new[] { "V100", "V999" }.Select(id => Add(ds.Vehicle, ds.Vehicle.NewVehicleRow(), r => { r.ContextId = "C1"; r.ProviderId = Provider; r.VehicleId = id; })).ToArray();
+                TransactionState ts;
+                Vehicles found = new VehicleInfoComponent().getVehicleByKey(Ctx(), keys, out ts);
+                Ok(ts);
+                Vehicles.VehicleRow v = found.Vehicle.FindByContextIdProviderIdVehicleId("C1", Provider, "V100");
+                Assert.Equal("1FTEX15N0SKA12345|F150|1001", v.VIN + "|" + v.Model + "|" + v.CustomerId);
+                Vehicles.VehicleRow none = found.Vehicle.FindByContextIdProviderIdVehicleId("C1", Provider, "V999");
+                Assert.Equal("1|-1", none.ErrorNum + "|" + none.ErrorCode);
+            }
+        }
+
+        [Fact]
+        public void QueryVehicleByTemplateFindsTheCustomersVehicles()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var ds = new Vehicles();
+                var template = Add(ds.Vehicle, ds.Vehicle.NewVehicleRow(), r => { r.ContextId = "C1"; r.ProviderId = Provider; r.VehicleId = ""; r.CustomerId = "1001"; });
+                TransactionState ts;
+                Vehicles found = new VehicleInfoComponent().queryVehicleByTemplate(Ctx(), new[] { template }, out ts);
+                Ok(ts);
+                Assert.Equal("V100|V101", Col(found.Vehicle, "VehicleId"));
+            }
+        }
+
+        [Fact]
+        public void GetROByKeyGivesTheHeaderWithItsLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                ROs ro = new ROComponent().getROByKey(Ctx(), new[] { RO("300101") }, out ts);
+                Ok(ts);
+                Assert.Equal("300101|1001|V100|307.35", string.Join("|", ro.RO[0].ROId, ro.RO[0].CustomerId, ro.RO[0].VehicleId, ro.RO[0].TotalRO));
+                Assert.Equal("A-1|B-1", string.Join("|", ro.RO[0].GetROLaborDetailRows().Select(l => l.LaborLineNum)));
+                Assert.Equal("1:BR-2001:59.90|2:AB-1002A:7.45", string.Join("|", ro.RO[0].GetROPartDetailRows().Select(l => l.PartLineNum + ":" + l.PartNum + ":" + l.SalePrice)));
+            }
+        }
+
+        [Fact]
+        public void QueryROByStatusListsTheOpenOrders()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.Equal("300101", Col(new ROComponent().queryROByStatus(Ctx(), ROStatusEnum.Open, 10, out ts).RO, "ROId"));
+                Ok(ts);
+            }
+        }
+
+        [Fact]
+        public void QueryROHeaderByCrossRefFindsByTag()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.Equal("300102", Col(new ROComponent().queryROHeaderByCrossRef(Ctx(), "T-31", ROCrossRefTypeEnum.Tag, 10, out ts).RO, "ROId"));
+                Ok(ts);
+            }
+        }
+
+        [Fact]
+        public void UpdateROByValueSendsOnlyTheChangedLinesAndFields()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var rc = new ROComponent();
+                TransactionState ts;
+                ROs ro = rc.getROByKey(Ctx(), new[] { RO("300101") }, out ts);
+                ro.AcceptChanges();
+                // Changed at the server meanwhile: both lines' descriptions.
+                foreach (string seq in new[] { "1", "2" })
+                    f.Server.Handler.Handle(Request("<Execute><RepairOrderParts Action=\"UPDATE\" GroupName=\"MAIN\" OrderNumber=\"300101\" PartSeq=\"" + seq + "\" PartDesc=\"ELSEWHERE\"/></Execute>"));
+                ro.ROPartDetail[0].QtyOrdered = 2;
+                rc.updateROByValue(Ctx(), new[] { ro.RO[0] }, out ts);
+                Ok(ts);
+                var lines = Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").ToList();
+                Assert.Equal("1:2:ELSEWHERE|2:1:ELSEWHERE", string.Join("|", lines.Select(l => l.Attribute("PartSeq").Value + ":" + l.Attribute("OrderQty").Value + ":" + l.Attribute("PartDesc").Value)));
+            }
+        }
+
+        [Fact]
+        public void AddPartsToROAddsTheNewLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var rc = new ROComponent();
+                TransactionState ts;
+                ROs ro = rc.getROByKey(Ctx(), new[] { RO("300101") }, out ts);
+                ro.AcceptChanges();
+                Add(ro.ROPartDetail, ro.ROPartDetail.NewROPartDetailRow(), l => { l.RORowParent = ro.RO[0]; l.PartNum = "AB-1001"; l.QtyOrdered = 3; l.LaborLineNum = "A-1"; });
+                rc.addPartsToRO(Ctx(), new[] { ro.RO[0] }, out ts);
+                Ok(ts);
+                XElement line = Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").Last();
+                Assert.Equal("3|AB-1001|3|A|AIR FILTER", string.Join("|", line.Attribute("PartSeq").Value, line.Attribute("PartNumber").Value,
+                    line.Attribute("OrderQty").Value, line.Attribute("LineCode").Value, line.Attribute("PartDesc").Value));
+            }
+        }
+
+        [Fact]
+        public void CreateROByValueGivesTheNewOrderItsNumberAndLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var ds = new ROs();
+                var ro = Add(ds.RO, ds.RO.NewRORow(), r => { r.ContextId = "C1"; r.CustomerId = "1001"; r.VehicleId = "V100"; });
+                Add(ds.ROPartDetail, ds.ROPartDetail.NewROPartDetailRow(), l => { l.RORowParent = ro; l.PartNum = "SP-3001"; l.QtyOrdered = 4; });
+                TransactionState ts;
+                ROs created = new ROComponent().createROByValue(Ctx(), new[] { ro }, out ts);
+                Ok(ts);
+                Assert.Equal("300103", created.RO[0].ROId);
+                XElement stored = Stored(f, "RepairOrderDetail", "300103");
+                Assert.Equal("1001|1FTEX15N0SKA12345|SP-3001:4", stored.Attribute("CustomerNumber").Value + "|" + stored.Attribute("VIN").Value + "|"
+                    + string.Join(",", stored.Elements("RepairOrderParts").Select(l => l.Attribute("PartNumber").Value + ":" + l.Attribute("OrderQty").Value)));
+            }
+        }
+
+        [Fact]
+        public void PrintROByKeyPrintsOnTheQueue()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new ROComponent().printROByKey(Ctx(), new[] { RO("300101") }, "Q7", false, out ts));
+                Ok(ts);
+                Assert.Equal("Q7", Stored(f, "RepairOrderDetail", "300101").Attribute("LastPrintQueue").Value);
+            }
+        }
+
+        [Fact]
+        public void CloseROByKeyClosesTheOrder()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new ROComponent().closeROByKey(Ctx(), new[] { RO("300101") }, "Q1", out ts));
+                Ok(ts);
+                Assert.Equal("C", Stored(f, "RepairOrderDetail", "300101").Attribute("Status").Value);
+            }
+        }
+
+        [Fact]
+        public void VoidROByKeyVoidsTheOrder()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new ROComponent().voidROByKey(Ctx(), new[] { RO("300101") }, "Q1", out ts));
+                Ok(ts);
+                Assert.Equal("V", Stored(f, "RepairOrderDetail", "300101").Attribute("Status").Value);
+            }
+        }
+
+        [Fact]
+        public void PrintPickListFromROPrintsTheUnpickedLinesOnce()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var rc = new ROComponent();
+                TransactionState ts;
+                Assert.True(rc.printPickListFromRO(Ctx(), "300101", "Q1", false, out ts));
+                Ok(ts);
+                Assert.Equal("Y|Y", string.Join("|", Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").Select(l => (string)l.Attribute("Picked"))));
+                Assert.False(rc.printPickListFromRO(Ctx(), "300101", "Q1", true, out ts));
+            }
+        }
+
+        [Fact]
+        public void PrintPartLabelPrintsTheLineOnTheQueue()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new ROComponent().printPartLabel(Ctx(), "300101", "2", "L3", out ts));
+                Ok(ts);
+                Assert.Equal("L3", (string)Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").Last().Attribute("LastPrintQueue"));
+            }
+        }
+
+        [Fact]
+        public void GetROByKeyAsyncReturnsTheStatusAtOnceAndCompletesThroughTheEvent()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var rc = new ROComponent();
+                var done = new ManualResetEvent(false);
+                ROComponent.GetROByKeyEventArgs result = null;
+                rc.GetROByKeyCompleteEvent += (sender, e) => { result = e; done.Set(); };
+                object state = new object();
+                TransactionState ts = rc.getROByKeyAsync(Ctx(), new[] { RO("300101") }, state);
+                Assert.StartsWith("uuid:", ts.TransId);
+                Assert.True(done.WaitOne(30000));
+                Assert.Same(ts, result.TransState);
+                Assert.Same(state, result.State);
+                Ok(ts);
+                Assert.Equal("300101", result.RetVal.RO[0].ROId);
+            }
+        }
+    }
+}
