@@ -54,6 +54,23 @@ namespace BackEnd.Tests
                 "<Password>PASSWORD_PLACEHOLDER</Password></Connection>" + body + "</Session></eoapi:Request>";
         }
 
+        static Invoices.InvoiceRow Invoice(string id, string type)
+        {
+            var ds = new Invoices();
+            return Add(ds.Invoice, ds.Invoice.NewInvoiceRow(), r => { r.ContextId = "C1"; r.InvoiceId = id; r.InvoiceType = type; });
+        }
+
+        static SpecialOrders.SORRow SOR(string id)
+        {
+            var ds = new SpecialOrders();
+            return Add(ds.SOR, ds.SOR.NewSORRow(), r => { r.ContextId = "C1"; r.SORId = id; });
+        }
+
+        static string Lines(XElement document, string line, params string[] attributes)
+        {
+            return string.Join("|", document.Elements(line).Select(l => string.Join(":", attributes.Select(a => (string)l.Attribute(a)))));
+        }
+
         static ROs.RORow RO(string id)
         {
             var ds = new ROs();
@@ -358,6 +375,209 @@ namespace BackEnd.Tests
                 Assert.True(new ROComponent().printPartLabel(Ctx(), "300101", "2", "L3", out ts));
                 Ok(ts);
                 Assert.Equal("L3", (string)Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").Last().Attribute("LastPrintQueue"));
+            }
+        }
+
+        [Fact]
+        public void GetInvoiceByKeyGivesTheHeaderWithItsLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Invoices inv = new InvoiceComponent().getInvoiceByKey(Ctx(), new[] { Invoice("100101", "Invoice") }, out ts);
+                Ok(ts);
+                Assert.Equal("100101|Invoice|1001", inv.Invoice[0].InvoiceId + "|" + inv.Invoice[0].InvoiceType + "|" + inv.Invoice[0].CustomerId);
+                Assert.Equal("AB-1001:2|SP-3001:8", string.Join("|", inv.Invoice[0].GetInvoiceDetailRows().Select(d => d.PartNum + ":" + d.QtyOrdered)));
+            }
+        }
+
+        [Fact]
+        public void UpdateInvoiceByValueSendsTheChangedLine()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var ic = new InvoiceComponent();
+                TransactionState ts;
+                Invoices inv = ic.getInvoiceByKey(Ctx(), new[] { Invoice("100101", "Invoice") }, out ts);
+                inv.AcceptChanges();
+                inv.InvoiceDetail[0].QtyOrdered = 3;
+                ic.updateInvoiceByValue(Ctx(), new[] { inv.Invoice[0] }, out ts);
+                Ok(ts);
+                Assert.Equal("1:3|2:8", Lines(Stored(f, "PartsInvoice", "100101"), "PartsInvoiceDetail", "LineNumber", "OrderQty"));
+            }
+        }
+
+        [Fact]
+        public void CreateInvoiceByValueGivesTheNewInvoiceItsNumberAndLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                Invoices.InvoiceRow inv = Invoice(null, "Invoice");
+                inv.CustomerId = "1001";
+                var ds = (Invoices)inv.Table.DataSet;
+                Add(ds.InvoiceDetail, ds.InvoiceDetail.NewInvoiceDetailRow(), d => { d.InvoiceRowParent = inv; d.PartNum = "AB-1001"; d.QtyOrdered = 1; });
+                TransactionState ts;
+                Invoices created = new InvoiceComponent().createInvoiceByValue(Ctx(), new[] { inv }, out ts);
+                Ok(ts);
+                Assert.Equal("100103", created.Invoice[0].InvoiceId);
+                XElement stored = Stored(f, "PartsInvoice", "100103");
+                Assert.Equal("1001|AB-1001:1", stored.Attribute("CustomerNumber").Value + "|" + Lines(stored, "PartsInvoiceDetail", "PartNumber", "OrderQty"));
+            }
+        }
+
+        [Fact]
+        public void CloseInvoiceByKeyClosesTheInvoice()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new InvoiceComponent().closeInvoiceByKey(Ctx(), new[] { Invoice("100101", "Invoice") }, "Q1", out ts));
+                Ok(ts);
+                Assert.Equal("C", Stored(f, "PartsInvoice", "100101").Attribute("Status").Value);
+            }
+        }
+
+        [Fact]
+        public void VoidInvoiceByKeyVoidsTheInvoice()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new InvoiceComponent().voidInvoiceByKey(Ctx(), new[] { Invoice("100101", "Invoice") }, "Q1", out ts));
+                Ok(ts);
+                Assert.Equal("V", Stored(f, "PartsInvoice", "100101").Attribute("Status").Value);
+            }
+        }
+
+        [Fact]
+        public void PrintInvoiceByKeyPrintsOnTheQueue()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new InvoiceComponent().printInvoiceByKey(Ctx(), new[] { Invoice("100101", "Invoice") }, "Q7", false, out ts));
+                Ok(ts);
+                Assert.Equal("Q7", Stored(f, "PartsInvoice", "100101").Attribute("LastPrintQueue").Value);
+            }
+        }
+
+        [Fact]
+        public void ConvertQuoteToInvoiceMakesAnInvoiceOfTheQuotesLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Invoices inv = new InvoiceComponent().convertQuoteToInvoice(Ctx(), new[] { Invoice("500101", "Quote") }, out ts);
+                Ok(ts);
+                Assert.Equal("100103|Invoice", inv.Invoice[0].InvoiceId + "|" + inv.Invoice[0].InvoiceType);
+                XElement stored = Stored(f, "PartsInvoice", "100103");
+                Assert.Equal("I|1003|BR-2001|AB-1002A", stored.Attribute("InvoiceType").Value + "|" + stored.Attribute("CustomerNumber").Value + "|" + Lines(stored, "PartsInvoiceDetail", "PartNumber"));
+            }
+        }
+
+        [Fact]
+        public void PrintPickListFromInvoiceMarksTheLinesPicked()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new InvoiceComponent().printPickListFromInvoice(Ctx(), "100101", "Q1", false, out ts));
+                Ok(ts);
+                Assert.Equal("Y|Y", Lines(Stored(f, "PartsInvoice", "100101"), "PartsInvoiceDetail", "Picked"));
+            }
+        }
+
+        [Fact]
+        public void GetSORByKeyGivesTheSpecialOrderWithItsLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                SpecialOrders so = new SORComponent().getSORByKey(Ctx(), new[] { SOR("700101") }, out ts);
+                Ok(ts);
+                Assert.Equal("700101|1001", so.SOR[0].SORId + "|" + so.SOR[0].CustomerId);
+                Assert.Equal("BR-2001X:1|FL-4001:2", string.Join("|", so.SOR[0].GetSORDetailRows().Select(d => d.PartNum + ":" + d.QtyOrdered)));
+            }
+        }
+
+        [Fact]
+        public void QuerySORByRefIdFindsTheOrdersOfTheDocument()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.Equal("700101", Col(new SORComponent().querySORByRefId(Ctx(), "300101", 10, out ts).SOR, "SORId"));
+                Ok(ts);
+            }
+        }
+
+        [Fact]
+        public void UpdateSORByValueSendsTheChangedLine()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                var sc = new SORComponent();
+                TransactionState ts;
+                SpecialOrders so = sc.getSORByKey(Ctx(), new[] { SOR("700101") }, out ts);
+                so.AcceptChanges();
+                so.SORDetail[1].QtyOrdered = 5;
+                sc.updateSORByValue(Ctx(), new[] { so.SOR[0] }, out ts);
+                Ok(ts);
+                Assert.Equal("1:1|2:5", Lines(Stored(f, "PartsSpecialOrder", "700101"), "PartsSpecialOrderDetail", "LineNumber", "QuantityOrdered"));
+            }
+        }
+
+        [Fact]
+        public void CreateSORByValueGivesTheNewOrderItsNumberAndLines()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                SpecialOrders.SORRow so = SOR(null);
+                so.CustomerId = "1001";
+                var ds = (SpecialOrders)so.Table.DataSet;
+                Add(ds.SORDetail, ds.SORDetail.NewSORDetailRow(), d => { d.SORRowParent = so; d.PartNum = "FL-4001"; d.QtyOrdered = 1; });
+                TransactionState ts;
+                SpecialOrders created = new SORComponent().createSORByValue(Ctx(), new[] { so }, out ts);
+                Ok(ts);
+                Assert.Equal("700102", created.SOR[0].SORId);
+                XElement stored = Stored(f, "PartsSpecialOrder", "700102");
+                Assert.Equal("1001|FL-4001:1", stored.Attribute("CustomerNumber").Value + "|" + Lines(stored, "PartsSpecialOrderDetail", "PartNumber", "QuantityOrdered"));
+            }
+        }
+
+        [Fact]
+        public void CloseSORByKeyClosesTheOrder()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new SORComponent().closeSORByKey(Ctx(), new[] { SOR("700101") }, "Q1", out ts));
+                Ok(ts);
+                Assert.Equal("C", Stored(f, "PartsSpecialOrder", "700101").Attribute("Status").Value);
+            }
+        }
+
+        [Fact]
+        public void VoidSORByKeyVoidsTheOrder()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new SORComponent().voidSORByKey(Ctx(), new[] { SOR("700101") }, out ts));
+                Ok(ts);
+                Assert.Equal("V", Stored(f, "PartsSpecialOrder", "700101").Attribute("Status").Value);
+            }
+        }
+
+        [Fact]
+        public void PrintSORByKeyPrintsOnTheQueue()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                TransactionState ts;
+                Assert.True(new SORComponent().printSORByKey(Ctx(), new[] { SOR("700101") }, "Q7", false, out ts));
+                Ok(ts);
+                Assert.Equal("Q7", Stored(f, "PartsSpecialOrder", "700101").Attribute("LastPrintQueue").Value);
             }
         }
 
