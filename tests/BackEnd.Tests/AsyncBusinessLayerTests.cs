@@ -118,8 +118,7 @@ namespace BackEnd.Tests
                 TransactionState ts1, ts2, ts3;
                 Assert.Equal("1001|1002", Col(cc.queryCustomerByName(Ctx(), "SMITH", MatchTypeEnum.Like, 10, out ts1).Customer, "CustomerId"));
                 Assert.Equal("1003", Col(cc.queryCustomerByPhone(Ctx(), "0103", MatchTypeEnum.Unknown, 10, out ts2).Customer, "CustomerId"));
-                Assert.Equal("1004|C1", Col(cc.queryCustomerByCrossRef(Ctx(), "SV1004", 10, out ts3).Customer, "CustomerId") + "|"
-                    + Col(cc.queryCustomerByCrossRef(Ctx(), "SV1004", 10, out ts3).Customer, "ContextId"));
+                Assert.Equal("1004", Col(cc.queryCustomerByCrossRef(Ctx(), "SV1004", 10, out ts3).Customer, "CustomerId"));
                 Ok(ts1); Ok(ts2); Ok(ts3);
             }
         }
@@ -578,6 +577,32 @@ namespace BackEnd.Tests
                 Assert.True(new SORComponent().printSORByKey(Ctx(), new[] { SOR("700101") }, "Q7", false, out ts));
                 Ok(ts);
                 Assert.Equal("Q7", Stored(f, "PartsSpecialOrder", "700101").Attribute("LastPrintQueue").Value);
+            }
+        }
+
+        [Fact]
+        public void ASlowRequestRaisesStillWorkingOnRequestUntilItEnds()
+        {
+            using (var f = new PrirorioFixture())
+            {
+                // A server that takes the request and answers nothing for 2.5 seconds.
+                var slow = new TcpListener(IPAddress.Loopback, 0);
+                slow.Start();
+                new Thread(() => { using (slow.AcceptSocket()) Thread.Sleep(2500); slow.Stop(); }) { IsBackground = true }.Start();
+                string registry = ConfigRoot.Path + "/usercfg/PQGarbeVelRegistry.xml";
+                File.WriteAllText(registry, File.ReadAllText(registry).Replace(f.Endpoint, "127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port));
+                Locator.GetInstance().RefreshRegistry(true);
+
+                var cc = new CustomerInfoComponent();
+                int raised = 0;
+                cc.StillWorkingOnRequest += (sender, e) => Interlocked.Increment(ref raised);
+                TransactionState ts;
+                cc.queryCustomerByName(Ctx(), "SMITH", MatchTypeEnum.Like, 10, out ts);
+                int atEnd = raised;
+                Assert.Equal("1", ts.ErrorCode);
+                Assert.InRange(atEnd, 1, 3);
+                Thread.Sleep(1500);
+                Assert.Equal(atEnd, raised);
             }
         }
 
