@@ -18,12 +18,12 @@ namespace AsyncBusinessLayer
 
 		#region StillWorkingOnRequest event stuff
 
-		// StillWorkingOnRequest event implementation - this does nothing :)
+		// StillWorkingOnRequest event implementation - raised while a request runs (StillWorking)
 
 		public event EventHandler StillWorkingOnRequest;
 		/// <summary>
 		/// Raises the event directly without a null check, so with no subscribers this would throw;
-		/// nothing in this class calls it.
+		/// VehicleInfoSync overrides it.
 		/// </summary>
 		protected virtual void FireStillWorkingOnRequest(Object sender,EventArgs args) {
 			StillWorkingOnRequest(this,args);
