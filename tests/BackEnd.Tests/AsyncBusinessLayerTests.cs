@@ -274,8 +274,7 @@ namespace BackEnd.Tests
                 ro.ROPartDetail[0].QtyOrdered = 2;
                 rc.updateROByValue(Ctx(), new[] { ro.RO[0] }, out ts);
                 Ok(ts);
-                var lines = Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").ToList();
-                Assert.Equal("1:2:ELSEWHERE|2:1:ELSEWHERE", string.Join("|", lines.Select(l => l.Attribute("PartSeq").Value + ":" + l.Attribute("OrderQty").Value + ":" + l.Attribute("PartDesc").Value)));
+                Assert.Equal("1:2:ELSEWHERE|2:1:ELSEWHERE", Lines(Stored(f, "RepairOrderDetail", "300101"), "RepairOrderParts", "PartSeq", "OrderQty", "PartDesc"));
             }
         }
 
@@ -291,9 +290,7 @@ namespace BackEnd.Tests
                 Add(ro.ROPartDetail, ro.ROPartDetail.NewROPartDetailRow(), l => { l.RORowParent = ro.RO[0]; l.PartNum = "AB-1001"; l.QtyOrdered = 3; l.LaborLineNum = "A-1"; });
                 rc.addPartsToRO(Ctx(), new[] { ro.RO[0] }, out ts);
                 Ok(ts);
-                XElement line = Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").Last();
-                Assert.Equal("3|AB-1001|3|A|AIR FILTER", string.Join("|", line.Attribute("PartSeq").Value, line.Attribute("PartNumber").Value,
-                    line.Attribute("OrderQty").Value, line.Attribute("LineCode").Value, line.Attribute("PartDesc").Value));
+                Assert.EndsWith("|3:AB-1001:3:A:AIR FILTER", Lines(Stored(f, "RepairOrderDetail", "300101"), "RepairOrderParts", "PartSeq", "PartNumber", "OrderQty", "LineCode", "PartDesc"));
             }
         }
 
@@ -311,7 +308,7 @@ namespace BackEnd.Tests
                 Assert.Equal("300103", created.RO[0].ROId);
                 XElement stored = Stored(f, "RepairOrderDetail", "300103");
                 Assert.Equal("1001|1FTEX15N0SKA12345|SP-3001:4", stored.Attribute("CustomerNumber").Value + "|" + stored.Attribute("VIN").Value + "|"
-                    + string.Join(",", stored.Elements("RepairOrderParts").Select(l => l.Attribute("PartNumber").Value + ":" + l.Attribute("OrderQty").Value)));
+                    + Lines(stored, "RepairOrderParts", "PartNumber", "OrderQty"));
             }
         }
 
@@ -360,7 +357,7 @@ namespace BackEnd.Tests
                 TransactionState ts;
                 Assert.True(rc.printPickListFromRO(Ctx(), "300101", "Q1", false, out ts));
                 Ok(ts);
-                Assert.Equal("Y|Y", string.Join("|", Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").Select(l => (string)l.Attribute("Picked"))));
+                Assert.Equal("Y|Y", Lines(Stored(f, "RepairOrderDetail", "300101"), "RepairOrderParts", "Picked"));
                 Assert.False(rc.printPickListFromRO(Ctx(), "300101", "Q1", true, out ts));
             }
         }
@@ -373,7 +370,7 @@ namespace BackEnd.Tests
                 TransactionState ts;
                 Assert.True(new ROComponent().printPartLabel(Ctx(), "300101", "2", "L3", out ts));
                 Ok(ts);
-                Assert.Equal("L3", (string)Stored(f, "RepairOrderDetail", "300101").Elements("RepairOrderParts").Last().Attribute("LastPrintQueue"));
+                Assert.Equal("|L3", Lines(Stored(f, "RepairOrderDetail", "300101"), "RepairOrderParts", "LastPrintQueue"));
             }
         }
 
