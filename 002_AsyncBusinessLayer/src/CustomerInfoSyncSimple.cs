@@ -49,6 +49,7 @@ namespace AsyncBusinessLayer
 				throw new ArgumentException("Phone search string was empty.", "Phone");
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				try
@@ -79,7 +80,7 @@ namespace AsyncBusinessLayer
 				catch {}
 				
 				GarbeVelServices.Customer[] providerData = 
-					myProvider.queryCustomerByPhone(Phone, CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
+					myProvider.queryCustomerByPhone(Phone, GarbeVelServices.CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
 
 				// If the provider returns null, rc stays null and the call still reports code "0".
 				// Callers must treat a null result with "OK" as no data.
@@ -134,6 +135,7 @@ namespace AsyncBusinessLayer
 				(GarbeVelServices.MatchTypeEnum)Enum.Parse(typeof(GarbeVelServices.MatchTypeEnum), MatchType.ToString(),false);
 
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				ContextId = null;
@@ -150,7 +152,7 @@ namespace AsyncBusinessLayer
 				catch {}
 				
 				GarbeVelServices.Customer[] results = 
-					myProvider.queryCustomerByName(CustName, CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
+					myProvider.queryCustomerByName(CustName, GarbeVelServices.CustomerTypeEnum.all, garbeVelMatchType, MaxResults);
 
 				if (results != null)
 				{
@@ -196,6 +198,7 @@ namespace AsyncBusinessLayer
 
 			string ProviderId = "";
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try 
 			{
 				// Make sure we only have rows from the same source
@@ -342,6 +345,7 @@ namespace AsyncBusinessLayer
 				throw new ArgumentException("CrossRef search string was empty.", "CrossRef");
 			}
 
+			using (new StillWorking(this, this.FireStillWorkingOnRequest))
 			try
 			{
 				ContextId = null;
@@ -358,7 +362,7 @@ namespace AsyncBusinessLayer
 				catch {}
 				
 				GarbeVelServices.Customer[] results = 
-					myProvider.queryCustomerByCrossRef(CrossRef, CustomerTypeEnum.all, MaxResults);
+					myProvider.queryCustomerByCrossRef(CrossRef, GarbeVelServices.CustomerTypeEnum.all, MaxResults);
 
 				if (results != null)
 				{
