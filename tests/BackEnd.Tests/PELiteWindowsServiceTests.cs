@@ -107,6 +107,46 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void ServiceAnswersPartPricingAndAvailabilityFromTheDms()
+        {
+            int port = FreePort();
+            using (var dms = new PrirorioFixture())
+            {
+                File.WriteAllText(ConfigRoot.Path + "/usercfg/PELiteConfig.xml", "<PELiteConfiguration><Group>MAIN</Group><Currency>USD</Currency>"
+                    + "<ServerName>127.0.0.1</ServerName><Port>" + port + "</Port><Logger>OFF</Logger></PELiteConfiguration>");
+                var service = new Service();
+                try
+                {
+                    service.Start();
+                    var factory = new ChannelFactory<Ppaa4Ws.GetPartPricingAndAvailabilityPortType_4_0>(new BasicHttpBinding(), "http://127.0.0.1:" + port + "/PPAAService.asmx");
+                    var request = new Ppaa4Ws.GetPartPricingAndAvailability { GetPartPricingAndAvailabilityDataArea = new[] {
+                        new Ppaa4Ws.PartPricingAndAvailability { ItemId = "AB-1001" }, new Ppaa4Ws.PartPricingAndAvailability { ItemId = "ZZ-404" } } };
+                    var answers = factory.CreateChannel().GetPartPricingAndAvailability(new Ppaa4Ws.GetPartPricingAndAvailabilityRequest(request))
+                        .ShowPartPricingAndAvailability.ShowPartPricingAndAvailabilityDataArea;
+                    factory.Close();
+
+                    var part = answers[0];
+                    Assert.Equal(("AB-1001", "AIR FILTER"), (part.ItemId, part.ItemIdDescription));
+                    Assert.Equal((12m, Ppaa4Ws.UOM.ea), (part.OnHand.Value, part.OnHand.uom));
+                    Assert.Equal(new[] { "A-01-1" }, part.BinLocation);
+                    Assert.Contains(part.Property, p => p.NameValue.name == "MfgClass" && p.NameValue.Value == "FILTER");
+                    var list = part.Value.Single(v => v.name == "List");
+                    Assert.Equal((14.95m, Ppaa4Ws.Currency.USD), (list.Amount.Value, list.Amount.currency));
+                    // An unknown part is answered with the DMS's error as its status.
+                    var unknown = answers[1];
+                    Assert.Equal("ZZ-404", unknown.ItemId);
+                    Assert.Null(unknown.OnHand);
+                    Assert.Contains("ZZ-404", unknown.Property.Single(p => p.NameValue.name == "Status").NameValue.Value);
+                }
+                finally
+                {
+                    service.Stop();
+                    RemoveTraceListeners();
+                }
+            }
+        }
+
+        [Fact]
         public void OnStartReportsFailureWhenThePortIsTaken()
         {
             var taken = new TcpListener(IPAddress.Loopback, 0);

@@ -1,6 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
+using System.Xml;
+using AsyncBusinessLayer;
+using GarbeVel.ClientDatasets;
+using GarbeVel.ClientInterfaces;
 using PERUtility;
 using Ppaa4Ws;
 using SIPUtility;
@@ -50,7 +56,135 @@ namespace PERWebServices
 
         public GetPartPricingAndAvailabilityResponse GetPartPricingAndAvailability(GetPartPricingAndAvailabilityRequest request)
         {
-            throw new NotImplementedException();
+            GetPartPricingAndAvailability get = request.GetPartPricingAndAvailability ?? new GetPartPricingAndAvailability();
+            Log("GetPartPricingAndAvailability request");
+            XmlDocument config = new XmlDocument();
+            config.Load(SIPConfig.getConfigLocationPath() + PERWebServicesConstants.PATH_CONFIG);
+            string group = config.GetElementsByTagName(PERWebServicesConstants.GROUP)[0].InnerText;
+            // The configuration program leaves Currency empty until it is set: prices are then in the first currency.
+            string currencyCode = config.GetElementsByTagName(PERWebServicesConstants.CURRENCY)[0].InnerText;
+            Currency currency = currencyCode.Length == 0 ? default(Currency) : (Currency)Enum.Parse(typeof(Currency), currencyCode, true);
+            XmlDocument oemSettings = SIPConfig.getOEMSettingsXmlDoc();
+
+            List<PartPricingAndAvailability> answers = new List<PartPricingAndAvailability>();
+            using (PartInfoComponent partInfo = new PartInfoComponent())
+            {
+                foreach (PartPricingAndAvailability item in get.GetPartPricingAndAvailabilityDataArea ?? new PartPricingAndAvailability[0])
+                {
+                    // The DMS group and part master: those of the requested manufacturer's OEM, else the configured group.
+                    Hashtable context = new Hashtable();
+                    context["Group"] = group;
+                    context["PartMaster"] = "";
+                    foreach (XmlElement oem in oemSettings.GetElementsByTagName("OEM"))
+                    {
+                        if (oem["Name"].InnerText == item.PartManufacturer || oem["Name"].InnerText == item.Brand)
+                        {
+                            context["Group"] = oem["Group"].InnerText;
+                            context["PartMaster"] = oem["PartMaster"].InnerText;
+                            break;
+                        }
+                    }
+                    Parts keys = new Parts();
+                    Parts.PartRow key = keys.Part.NewPartRow();
+                    key.PartNum = item.ItemId;
+                    keys.Part.AddPartRow(key);
+                    TransactionState state;
+                    Parts parts = partInfo.getPartByKey(context, new Parts.PartRow[] { key }, null, false, out state);
+                    answers.Add(Answer(item.ItemId, parts, currency));
+                }
+            }
+
+            ShowPartPricingAndAvailability show = new ShowPartPricingAndAvailability();
+            show.releaseID = PERWebServicesConstants.RELEASE_ID;
+            show.versionID = PERWebServicesConstants.VERSION_ID;
+            show.systemEnvironmentCode = PERWebServicesConstants.SYSTEM_ENVIRONMENT_CODE;
+            show.languageCode = get.languageCode;
+            show.ApplicationArea = Reply(get.ApplicationArea);
+            show.ShowPartPricingAndAvailabilityDataArea = answers.ToArray();
+            Log(PERWebServicesConstants.SHOW_PPAA + ": " + answers.Count + " parts");
+            return new GetPartPricingAndAvailabilityResponse(show);
+        }
+
+        /// <summary>
+        /// The answer for one requested part from the row the DMS returned for it: description, quantities, bins, the
+        /// property and price columns it holds (the customer price row's too), and its error as Status.
+        /// </summary>
+        private static PartPricingAndAvailability Answer(string itemId, Parts parts, Currency currency)
+        {
+            PartPricingAndAvailability answer = new PartPricingAndAvailability();
+            answer.ItemId = itemId;
+            if (parts == null || parts.Part.Rows.Count == 0)
+                return answer;
+            Parts.PartRow part = parts.Part[0];
+            List<NameValueBase> properties = new List<NameValueBase>();
+            if (part[PERWebServicesConstants.ERROR_CODE] != DBNull.Value)
+            {
+                properties.Add(Property(PERWebServicesConstants.STATUS, part[PERWebServicesConstants.ERROR_MSG].ToString()));
+                answer.Property = properties.ToArray();
+                return answer;
+            }
+            Parts.PartCustomerPriceRow[] prices = part.GetPartCustomerPriceRows();
+            DataRow price = prices.Length > 0 ? prices[0] : null;
+
+            answer.ItemIdDescription = part[PERWebServicesConstants.PROVIDER_DESC] as string;
+            answer.ItemQuantity = Quantity(part[PERWebServicesConstants.ITEM_QTY]);
+            answer.OnHand = Quantity(part[PERWebServicesConstants.ONHAND]);
+            answer.OnOrder = Quantity(part[PERWebServicesConstants.ONORDER]);
+            answer.QuantityAvailable = Quantity(part[PERWebServicesConstants.ONHAND]);
+            string bins = part[PERWebServicesConstants.BINSUMMARY] as string;
+            if (!string.IsNullOrEmpty(bins))
+                answer.BinLocation = bins.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+
+            for (int i = 0; i < PROPERTIES.GetLength(0); i++)
+            {
+                object value = Column(part, price, PROPERTIES[i, 0]);
+                if (value != null)
+                    properties.Add(Property(PROPERTIES[i, 0], value.ToString()));
+            }
+            answer.Property = properties.ToArray();
+
+            List<ItemValue> values = new List<ItemValue>();
+            for (int i = 0; i < VALUES.GetLength(0); i++)
+            {
+                object value = Column(part, price, VALUES[i, 0]);
+                if (value == null)
+                    continue;
+                ItemValue itemValue = new ItemValue();
+                itemValue.name = VALUES[i, 0];
+                itemValue.Amount = new AmountAndConvertedAmounts();
+                itemValue.Amount.currency = currency;
+                itemValue.Amount.Value = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+                values.Add(itemValue);
+            }
+            answer.Value = values.ToArray();
+            return answer;
+        }
+
+        /// <summary>The column's value in the part row, else in its customer price row; null when neither holds one.</summary>
+        private static object Column(DataRow part, DataRow price, string column)
+        {
+            foreach (DataRow row in new DataRow[] { part, price })
+                if (row != null && row.Table.Columns.Contains(column) && row[column] != DBNull.Value)
+                    return row[column];
+            return null;
+        }
+
+        private static NameValueBase Property(string name, string value)
+        {
+            NameValueBase property = new NameValueBase();
+            property.NameValue = new NameValuePair();
+            property.NameValue.name = name;
+            property.NameValue.Value = value;
+            return property;
+        }
+
+        private static Quantity Quantity(object value)
+        {
+            Quantity quantity = new Quantity();
+            quantity.uom = (UOM)Enum.Parse(typeof(UOM), PERWebServicesConstants.UOMTYPE);
+            quantity.uomSpecified = true;
+            quantity.Value = value == DBNull.Value ? 0 : Convert.ToDecimal(value, CultureInfo.InvariantCulture);
+            return quantity;
         }
 
         public GetSupportedPropertiesResponse GetSupportedProperties(GetSupportedPropertiesRequest request)
