@@ -2226,9 +2226,6 @@ namespace JalreVel {
 			// return maxlength from startpoint
 			return s.Substring(start, maxlength);
 		}
-		/// <summary>
-		/// Adds a part to PRIRORIO.
-		/// </summary>
 		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
 		[SoapHeader("unknownHeaders")]
 		public GarbeVelServices.Part[] getStdPricesByKey(GarbeVelServices.PartKey[] Keys)
@@ -2237,6 +2234,9 @@ namespace JalreVel {
 			return this.getPartByKey(Keys, null, GarbeVelServices.CustomerTypeEnum.Unknown, false, null, null);
 		}
 
+		/// <summary>
+		/// Adds a part to PRIRORIO.
+		/// </summary>
 		[SoapHeader("groupHeader", Direction = SoapHeaderDirection.InOut)]
 		[SoapHeader("unknownHeaders")]
 		public void addParts(ref GarbeVelServices.Part[] Parts)

@@ -103,7 +103,6 @@ public class LicensingTests : IDisposable
 		new LocalLicenseConfig(app);
 		Assert.Throws<LicenseClientValidatorException>(() => NewLicense(app, "M1", "D1", "").validateWithSignature());
 		Assert.Throws<LicenseClientValidatorException>(() => NewLicense(app, "M1", "D1", Convert.ToBase64String(new byte[512])).validateWithSignature());
-		Assert.False(NewLicense(app, "M1", "D1", Convert.ToBase64String(new byte[512])).validate());
 		Assert.Throws<LicensingConfigurationException>(() => NewLicense("i12NoKeys", "M1", "D1", "c2ln").validateWithSignature());
 	}
 

@@ -130,14 +130,14 @@ namespace BackEnd.Tests
 		}
 
 		[Fact]
-		public void LogCheckBox_UsesTheStoredLocationElseLogsCDKLog_BrowseNamesTheFileInTheChosenFolder()
+		public void LogCheckBox_UsesTheStoredLocationElseTheDefaultLog_BrowseNamesTheFileInTheChosenFolder()
 		{
 			Open();
 			var log = Get<CheckBox>(form, "chkLog");
 			var file = Get<TextBox>(form, "textLogFile");
 			Assert.False(Get<GroupBox>(form, "grpLog").Enabled);
 			log.Checked = true;
-			Assert.Equal(SIPUtility.SIPConfig.getConfigLocationPath() + @"\logs\CDKLog.txt", file.Text);
+			Assert.Equal(SIPUtility.SIPConfig.getConfigLocationPath() + @"\logs\" + PERConfigurationConstants.PRIRORIO_LOG_FILE_NAME, file.Text);
 			Assert.True(Get<GroupBox>(form, "grpLog").Enabled);
 			log.Checked = false;
 			Assert.Equal("", file.Text);
@@ -148,7 +148,7 @@ namespace BackEnd.Tests
 
 			Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = "/tmp/logs";
 			ClickThroughDialog("btnBrowse_Click");
-			Assert.Equal(@"/tmp/logs\CDKLog.txt", file.Text);
+			Assert.Equal(@"/tmp/logs\" + PERConfigurationConstants.PRIRORIO_LOG_FILE_NAME, file.Text);
 		}
 
 		[Fact]
@@ -198,12 +198,12 @@ namespace BackEnd.Tests
 				Assert.True(form.IsDisposed);
 				Assert.Equal("CAD", Node(Cfg + "PELiteConfig.xml", "//Currency"));
 				Assert.Equal("True", Node(Cfg + "PELiteConfig.xml", "//PRIRORIOLog"));
-				string cdkLog = SIPUtility.SIPConfig.getConfigLocationPath() + @"\logs\CDKLog.txt";
-				Assert.Equal(cdkLog, Node(Cfg + "PELiteConfig.xml", "//PRIRORIOLogLocation"));
+				string defaultLog = SIPUtility.SIPConfig.getConfigLocationPath() + @"\logs\" + PERConfigurationConstants.PRIRORIO_LOG_FILE_NAME;
+				Assert.Equal(defaultLog, Node(Cfg + "PELiteConfig.xml", "//PRIRORIOLogLocation"));
 				var trace = new XmlDocument();
 				trace.LoadXml(RegistrySettings());
 				XmlElement t = (XmlElement)trace.SelectSingleNode("//PRIRORIOTrace");
-				Assert.Equal((Environment.MachineName, "True", cdkLog), (t.GetAttribute("machine"), t.GetAttribute("on"), t.GetAttribute("path")));
+				Assert.Equal((Environment.MachineName, "True", defaultLog), (t.GetAttribute("machine"), t.GetAttribute("on"), t.GetAttribute("path")));
 				Assert.Equal(2, trace.SelectNodes("//ProductServer").Count);
 				Assert.Equal(dms.Endpoint, Node(Cfg + "PQGarbeVelRegistry.xml", "/Registry/Service/@endpoint"));
 				Assert.Equal("<OEMSettings><OEM><Name>OEM1</Name><Group>WEST</Group><PartMaster>PM&amp;1</PartMaster></OEM></OEMSettings>",

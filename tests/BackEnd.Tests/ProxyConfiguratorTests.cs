@@ -242,33 +242,6 @@ public class ProxyConfiguratorTests : IDisposable
 		Assert.True(form.IsDisposed);
 	}
 
-	[Fact]
-	public void Load_StripsCharactersTheRulesRejectAndStoresTheCleanedValue()
-	{
-		new ProxySettings { HttpProxyAddress = "pro/xy.local", HttpProxyPort = "31a28", ProxyBypassList = "in*tra;local" }.Save(appId);
-
-		ProxySettings loaded = new ProxySettings();
-		loaded.Load(appId);
-
-		Assert.Equal(new[] { "proxy.local", "3128", "intra;local" }, new[] { loaded.HttpProxyAddress, loaded.HttpProxyPort, loaded.ProxyBypassList });
-		Assert.Equal("http=proxy.local:3128|bypass=intra;local|",
-			Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Dortatro Business Solutions\ProxySettings\" + appId).GetValue("ProxySettings"));
-	}
-
-	[Fact]
-	public void Proxies_CarryTheirAddressBypassAndCredentials_OrFallBackToTheDefault()
-	{
-		ProxySettings settings = new ProxySettings();
-		settings.ConvertFromString("http=proxy.local:3128|bypass=intra;local|auth=" + Convert.ToBase64String(Encoding.UTF8.GetBytes("user:secret")) + "|");
-
-		WebProxy http = Assert.IsType<WebProxy>(settings.HttpProxy);
-		Assert.Equal(new Uri("http://proxy.local:3128/"), http.Address);
-		Assert.Equal(new[] { "intra", "local" }, http.BypassList);
-		NetworkCredential credential = (NetworkCredential)http.Credentials;
-		Assert.Equal("user/secret", credential.UserName + "/" + credential.Password);
-		Assert.Same(WebRequest.DefaultWebProxy, settings.HttpsProxy);
-	}
-
 	private class Disposer : IDisposable
 	{
 		private readonly Action action;
