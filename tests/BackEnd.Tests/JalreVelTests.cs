@@ -26,7 +26,7 @@ namespace BackEnd.Tests
 
             public Listener()
             {
-                Endpoint = "127.0.0.1:" + FreePort();
+                Endpoint = "127.0.0.1:" + PrirorioFixture.FreePort();
                 listener.Prefixes.Add("http://" + Endpoint + "/");
                 listener.Start();
                 new Thread(() =>
@@ -52,14 +52,6 @@ namespace BackEnd.Tests
             public void Dispose() { listener.Close(); }
         }
 
-        static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
 
         static string Settings(string overrides)
         {
@@ -127,7 +119,7 @@ namespace BackEnd.Tests
             using (Listener server = new Listener())
             {
                 // The registry endpoint is a closed port: only the overrides reach the listener.
-                PRIRORIOIntgService service = new PRIRORIOIntgService("svc", "127.0.0.1:" + FreePort(), Settings(
+                PRIRORIOIntgService service = new PRIRORIOIntgService("svc", "127.0.0.1:" + PrirorioFixture.FreePort(), Settings(
                     "<Timeouts locator=\"30\"/><Bootstrap endpoint=\"" + server.Endpoint + "\"/><PartLocate endpoint=\" " + server.Endpoint + " \"/>"));
                 service.groupHeader = new PRIRORIOGroupHeader { Group = "G1", LocList = "" };
 
@@ -156,7 +148,7 @@ namespace BackEnd.Tests
         [Fact]
         public void CallsWithoutGroupHeaderAreRefused()
         {
-            PRIRORIOIntgService service = new PRIRORIOIntgService("svc", "127.0.0.1:" + FreePort(), Settings(""));
+            PRIRORIOIntgService service = new PRIRORIOIntgService("svc", "127.0.0.1:" + PrirorioFixture.FreePort(), Settings(""));
             Assert.Equal("Group", Assert.Throws<ArgumentException>(() => service.queryCustomerByName("SMITH", CustomerTypeEnum.Unknown, MatchTypeEnum.Exact, 5)).ParamName);
             Assert.Equal("Group", Assert.Throws<ArgumentException>(() => service.getPartLocationByKey(new[] { new PartLocateKey { PartNum = "A1" } })).ParamName);
             service.groupHeader = new PRIRORIOGroupHeader { Group = "" };
@@ -187,7 +179,7 @@ namespace BackEnd.Tests
 
                 // A failed send still completes: the error is on the request, not thrown.
                 SyncRequest failed = PRIRORIORequestManager.EndSendRequest(
-                    PRIRORIORequestManager.BeginSendRequest(this, "127.0.0.1:" + FreePort(), "BHPOS", "BSNOB", true, request, null));
+                    PRIRORIORequestManager.BeginSendRequest(this, "127.0.0.1:" + PrirorioFixture.FreePort(), "BHPOS", "BSNOB", true, request, null));
                 Assert.True(failed.ErrorOccurred);
             }
         }

@@ -11,6 +11,7 @@ using com.dortatro.Licensing.Library;
 using com.dortatro.Licensing.Library.Exceptions;
 using com.dortatro.Licensing.Library.Xml.LicenseParser;
 using com.dortatro.Licensing.LocalManager;
+using BackEnd.Tests;
 using Xunit;
 
 public class LicensingTests : IDisposable
@@ -64,14 +65,6 @@ public class LicensingTests : IDisposable
 		return File.Exists(path) ? File.ReadAllText(path) : "";
 	}
 
-	private static int FreePort()
-	{
-		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-		l.Start();
-		int port = ((IPEndPoint)l.LocalEndpoint).Port;
-		l.Stop();
-		return port;
-	}
 
 	[Fact]
 	public void InitWithShippedConfigRefusesForLackOfKeyMaterial()
@@ -159,7 +152,7 @@ public class LicensingTests : IDisposable
 	[Fact]
 	public void SyncKeepsStoredLicencesWhenTheServerRefusesOrIsAway()
 	{
-		int port = FreePort();
+		int port = PrirorioFixture.FreePort();
 		LicensingServer.Server server = new LicensingServer.Server();
 		server.Start(port);
 		try
@@ -176,7 +169,7 @@ public class LicensingTests : IDisposable
 			Assert.True(cfg.IsOnlineServerAvailable);
 			Init.StopSync();
 
-			string away = LayOut(ForeignCertificate(), "http://127.0.0.1:" + FreePort() + "/LicensingService.asmx");
+			string away = LayOut(ForeignCertificate(), "http://127.0.0.1:" + PrirorioFixture.FreePort() + "/LicensingService.asmx");
 			LocalLicenseConfig awayCfg = new LocalLicenseConfig(away);
 			Assert.Throws<WebException>(() => new HostedService(awayCfg).synchronizeLicenses(awayCfg.DealerIDs));
 			Assert.False(awayCfg.IsOnlineServerAvailable);
@@ -224,7 +217,7 @@ public class LicensingTests : IDisposable
 			Assert.Contains("Failed to load configuration", tab.Controls.Find("lblStatus", true)[0].Text);
 			Assert.False(tab.Controls.Find("btnSynchronize", true)[0].Enabled);
 
-			int port = FreePort();
+			int port = PrirorioFixture.FreePort();
 			LicensingServer.Server server = new LicensingServer.Server();
 			server.Start(port);
 			try

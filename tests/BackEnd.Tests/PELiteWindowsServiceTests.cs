@@ -57,7 +57,7 @@ namespace BackEnd.Tests
         [Fact]
         public void ServiceReservesItsUrlsAndServesConfigurationFilesAndDynamicConfigurationUntilStopped()
         {
-            int port = FreePort();
+            int port = PrirorioFixture.FreePort();
             using (var root = new ConfigRoot())
             {
                 string config = root.Write("usercfg/PELiteConfig.xml", "<PELiteConfiguration><Group/><Currency>USD</Currency><ServerName>127.0.0.1</ServerName>"
@@ -109,7 +109,7 @@ namespace BackEnd.Tests
         [Fact]
         public void ServiceAnswersPartPricingAndAvailabilityFromTheDms()
         {
-            int port = FreePort();
+            int port = PrirorioFixture.FreePort();
             using (var dms = new PrirorioFixture())
             {
                 File.WriteAllText(ConfigRoot.Path + "/usercfg/PELiteConfig.xml", "<PELiteConfiguration><Group>MAIN</Group><Currency>USD</Currency>"
@@ -180,14 +180,6 @@ namespace BackEnd.Tests
             typeof(PELiteService).Assembly.EntryPoint.Invoke(null, new object[] { new[] { argument } });
         }
 
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
 
         /// <summary>The service adds its log file's listener to the process-wide trace listeners.</summary>
         static void RemoveTraceListeners()

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using COM.Dortatro.DALTETEC.Proxy.GUI;
 using COM.Dortatro.DALTETEC.Proxy.Helper;
 using Microsoft.Win32;
+using BackEnd.Tests;
 using Xunit;
 
 // ProxyConfigurator (007) driven through its form under Xvfb; the settings live in Mono's registry.
@@ -66,14 +67,6 @@ public class ProxyConfiguratorTests : IDisposable
 		item.SetValue(settings, https, new object[] { "ProxyConfigurator_com_garvanor_echoHTTPS_EchoService" });
 	}
 
-	private static int FreePort()
-	{
-		TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-		l.Start();
-		int port = ((IPEndPoint)l.LocalEndpoint).Port;
-		l.Stop();
-		return port;
-	}
 
 	private EchoServer.EchoServer StartEcho(int httpPort, int httpsPort)
 	{
@@ -189,7 +182,7 @@ public class ProxyConfiguratorTests : IDisposable
 	[Fact]
 	public void Test_ReachesTheEchoServiceOverHttpAndHttpsAndReportsSuccess()
 	{
-		int http = FreePort(), https = FreePort();
+		int http = PrirorioFixture.FreePort(), https = PrirorioFixture.FreePort();
 		StartEcho(http, https);
 		SetEchoUrls("http://127.0.0.1:" + http + "/EchoService.asmx", "https://127.0.0.1:" + https + "/EchoService.asmx");
 
@@ -199,7 +192,7 @@ public class ProxyConfiguratorTests : IDisposable
 	[Fact]
 	public void Test_FetchesTheHttpsUrlAndShowsTheErrorDialogOnAWrongEcho()
 	{
-		int http = FreePort(), wrong = FreePort();
+		int http = PrirorioFixture.FreePort(), wrong = PrirorioFixture.FreePort();
 		StartEcho(http, 0);
 		// An echo service that answers every call with another text, and records what it is asked.
 		List<string> seen = new List<string>();
