@@ -19,8 +19,7 @@ namespace BackEnd.Tests
 
 	public class ServiceLocatorTests : IDisposable
 	{
-		const string Root = "/usr/share/DortaTro Business Solutions/Dortatro Integration - Professional";
-		const string Reg = Root + "/usercfg/PQGarbeVelRegistry.xml", Template = Root + "/Services.xml", Migrate = Root + "/prirorio.config";
+		static readonly string Reg = ConfigRoot.Path + "/usercfg/PQGarbeVelRegistry.xml", Template = ConfigRoot.Path + "/Services.xml", Migrate = ConfigRoot.Path + "/prirorio.config";
 		const string H = "BackEnd.Tests.LocatorTestHandler, BackEnd.Tests";
 		const string PS = "<?xml version=\"1.0\" encoding=\"utf-16\"?><PRIRORIOConfig><ProductServer Product=\"BHPOS\" Server=\"BSNOB\" Password=\"x\" /></PRIRORIOConfig>";
 		const string PS2 = "<PRIRORIOConfig><Timeouts locator=\"300\" /></PRIRORIOConfig>";
@@ -32,16 +31,16 @@ namespace BackEnd.Tests
 		// Writes the registry file and has the locator read it.
 		static Locator Lay(string rows)
 		{
-			Directory.CreateDirectory(Path.GetDirectoryName(Reg));
 			File.WriteAllText(Reg, "<Registry><Category id=\"DMS\" name=\"DMS\" /><Category id=\"PartLocate\" name=\"PartLocate\" />" + rows + "<Version value=\"1.0\" /></Registry>");
 			Locator.GetInstance().RefreshRegistry(true);
 			return Locator.GetInstance();
 		}
 
+		readonly ConfigRoot root = new ConfigRoot();
+
 		public void Dispose()
 		{
-			foreach (string f in new[] { Reg, Template, Migrate })
-				File.Delete(f);
+			root.Dispose();
 		}
 
 		[Fact]
@@ -84,8 +83,6 @@ namespace BackEnd.Tests
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			while (!File.Exists(Path.Combine(dir, "config/Services.xml")))
 				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-			Directory.CreateDirectory(Path.GetDirectoryName(Reg));
-			File.Delete(Reg);
 			File.Copy(Path.Combine(dir, "config/Services.xml"), Template);
 			File.WriteAllText(Migrate, " 127.0.0.1:10300\r\n");
 
