@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.Xml.Linq;
 using PELiteWindowsService;
 using Xunit;
 
@@ -107,36 +108,51 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void ServiceAnswersPartPricingAndAvailabilityFromTheDms()
+        public void ServiceAnswersPartPricingAndAvailabilityInTheContractNamespaceFromTheDms()
         {
             int port = PrirorioFixture.FreePort();
+            XNamespace ns = "http://partsprovider.example/4/PartPricingAndAvailability.xsd";
             using (var dms = new PrirorioFixture())
             {
-                File.WriteAllText(ConfigRoot.Path + "/usercfg/PELiteConfig.xml", "<PELiteConfiguration><Group>MAIN</Group><Currency>USD</Currency>"
-                    + "<ServerName>127.0.0.1</ServerName><Port>" + port + "</Port><Logger>OFF</Logger></PELiteConfiguration>");
                 var service = new Service();
                 try
                 {
+                    // A request as a client built from the contract writes it: the body root in the contract namespace.
+                    Func<string, XElement[]> ask = group =>
+                    {
+                        Configure(port, group);
+                        var client = new WebClient();
+                        client.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                        client.Headers["SOAPAction"] = "\"http://partsvendor.example/GetPartPricingAndAvailability_4\"";
+                        string reply = client.UploadString("http://127.0.0.1:" + port + "/PPAAService.asmx",
+                            "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetPartPricingAndAvailability xmlns=\"" + ns
+                            + "\"><GetPartPricingAndAvailabilityDataArea>" + string.Concat(new[] { "AB-1001", "BR-2001", "ZZ-404" }.Select(p =>
+                                "<PartPricingAndAvailability><ItemId>" + p + "</ItemId></PartPricingAndAvailability>"))
+                            + "</GetPartPricingAndAvailabilityDataArea></GetPartPricingAndAvailability></s:Body></s:Envelope>");
+                        XElement show = XDocument.Parse(reply).Root.Elements().Last().Elements().Single();
+                        Assert.Equal(ns + "ShowPartPricingAndAvailability", show.Name);
+                        return show.Descendants(ns + "PartPricingAndAvailability").ToArray();
+                    };
+                    Func<XElement, string> status = a => a.Descendants(ns + "NameValue").Single(v => (string)v.Attribute("name") == "Status").Value;
+                    Configure(port, "MAIN");
                     service.Start();
-                    var factory = new ChannelFactory<Ppaa4Ws.GetPartPricingAndAvailabilityPortType_4_0>(new BasicHttpBinding(), "http://127.0.0.1:" + port + "/PPAAService.asmx");
-                    var request = new Ppaa4Ws.GetPartPricingAndAvailability { GetPartPricingAndAvailabilityDataArea = new[] {
-                        new Ppaa4Ws.PartPricingAndAvailability { ItemId = "AB-1001" }, new Ppaa4Ws.PartPricingAndAvailability { ItemId = "ZZ-404" } } };
-                    var answers = factory.CreateChannel().GetPartPricingAndAvailability(new Ppaa4Ws.GetPartPricingAndAvailabilityRequest(request))
-                        .ShowPartPricingAndAvailability.ShowPartPricingAndAvailabilityDataArea;
-                    factory.Close();
 
-                    var part = answers[0];
-                    Assert.Equal(("AB-1001", "AIR FILTER"), (part.ItemId, part.ItemIdDescription));
-                    Assert.Equal((12m, Ppaa4Ws.UOM.ea), (part.OnHand.Value, part.OnHand.uom));
-                    Assert.Equal(new[] { "A-01-1" }, part.BinLocation);
-                    Assert.Contains(part.Property, p => p.NameValue.name == "MfgClass" && p.NameValue.Value == "FILTER");
-                    var list = part.Value.Single(v => v.name == "List");
-                    Assert.Equal((14.95m, Ppaa4Ws.Currency.USD), (list.Amount.Value, list.Amount.currency));
+                    XElement[] answers = ask("MAIN");
+                    Assert.Equal(new[] { "AB-1001", "BR-2001", "ZZ-404" }, answers.Select(a => (string)a.Element(ns + "ItemId")));
+                    Assert.Equal(new[] { "AIR FILTER", "BRAKE PAD SET" }, answers.Take(2).Select(a => (string)a.Element(ns + "ItemIdDescription")));
+                    Assert.Equal(("12", "ea"), ((string)answers[0].Element(ns + "OnHand"), (string)answers[0].Element(ns + "OnHand").Attribute("uom")));
+                    Assert.Equal("A-01-1", (string)answers[0].Element(ns + "BinLocation"));
+                    Assert.Contains(answers[0].Descendants(ns + "NameValue"), v => (string)v.Attribute("name") == "MfgClass" && v.Value == "FILTER");
+                    XElement list = answers[1].Elements(ns + "Value").Single(v => (string)v.Attribute("name") == "List").Element(ns + "Amount");
+                    Assert.Equal(("59.90", "USD"), (list.Value, (string)list.Attribute("currency")));
                     // An unknown part is answered with the DMS's error as its status.
-                    var unknown = answers[1];
-                    Assert.Equal("ZZ-404", unknown.ItemId);
-                    Assert.Null(unknown.OnHand);
-                    Assert.Contains("ZZ-404", unknown.Property.Single(p => p.NameValue.name == "Status").NameValue.Value);
+                    Assert.Null(answers[2].Element(ns + "OnHand"));
+                    Assert.Contains("ZZ-404", status(answers[2]));
+
+                    // With no Group configured the DMS refuses the whole request: every part carries that error.
+                    answers = ask("");
+                    Assert.Equal(3, answers.Length);
+                    Assert.All(answers, a => Assert.Contains("Group is required", status(a)));
                 }
                 finally
                 {
@@ -173,6 +189,12 @@ namespace BackEnd.Tests
                     RemoveTraceListeners();
                 }
             }
+        }
+
+        static void Configure(int port, string group)
+        {
+            File.WriteAllText(ConfigRoot.Path + "/usercfg/PELiteConfig.xml", "<PELiteConfiguration><Group>" + group + "</Group><Currency>USD</Currency>"
+                + "<ServerName>127.0.0.1</ServerName><Port>" + port + "</Port><Logger>OFF</Logger></PELiteConfiguration>");
         }
 
         static void Run(string argument)

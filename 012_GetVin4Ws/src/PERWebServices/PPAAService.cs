@@ -90,7 +90,7 @@ namespace PERWebServices
                     keys.Part.AddPartRow(key);
                     TransactionState state;
                     Parts parts = partInfo.getPartByKey(context, new Parts.PartRow[] { key }, null, false, out state);
-                    answers.Add(Answer(item.ItemId, parts, currency));
+                    answers.Add(Answer(item.ItemId, parts, state, currency));
                 }
             }
 
@@ -107,16 +107,24 @@ namespace PERWebServices
 
         /// <summary>
         /// The answer for one requested part from the row the DMS returned for it: description, quantities, bins, the
-        /// property and price columns it holds (the customer price row's too), and its error as Status.
+        /// property and price columns it holds (the customer price row's too), and its error as Status; with no row, the
+        /// request's error as Status.
         /// </summary>
-        private static PartPricingAndAvailability Answer(string itemId, Parts parts, Currency currency)
+        private static PartPricingAndAvailability Answer(string itemId, Parts parts, TransactionState state, Currency currency)
         {
             PartPricingAndAvailability answer = new PartPricingAndAvailability();
             answer.ItemId = itemId;
-            if (parts == null || parts.Part.Rows.Count == 0)
-                return answer;
-            Parts.PartRow part = parts.Part[0];
             List<NameValueBase> properties = new List<NameValueBase>();
+            if (parts == null || parts.Part.Rows.Count == 0)
+            {
+                if (state != null && state.HasError)
+                {
+                    properties.Add(Property(PERWebServicesConstants.STATUS, state.ErrorMessage));
+                    answer.Property = properties.ToArray();
+                }
+                return answer;
+            }
+            Parts.PartRow part = parts.Part[0];
             if (part[PERWebServicesConstants.ERROR_CODE] != DBNull.Value)
             {
                 properties.Add(Property(PERWebServicesConstants.STATUS, part[PERWebServicesConstants.ERROR_MSG].ToString()));

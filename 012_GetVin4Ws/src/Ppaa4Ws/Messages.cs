@@ -1,5 +1,6 @@
 // The message contracts of GetPartPricingAndAvailabilityPortType_4_0 and the types its messages use that were not
-// in the tree, in the generated style and namespace of Reference.cs. ItemValue carries one named price.
+// in the tree, in the generated style and namespace of Reference.cs. ItemValue carries one named price. Mono's WCF takes
+// a body member's element namespace from its XmlElementAttribute, not from MessageBodyMember: both name it.
 namespace Ppaa4Ws {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -8,6 +9,7 @@ namespace Ppaa4Ws {
     public partial class GetPartPricingAndAvailabilityRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd")]
         public GetPartPricingAndAvailability GetPartPricingAndAvailability;
         
         public GetPartPricingAndAvailabilityRequest() {
@@ -24,6 +26,7 @@ namespace Ppaa4Ws {
     public partial class GetPartPricingAndAvailabilityResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd")]
         public ShowPartPricingAndAvailability ShowPartPricingAndAvailability;
         
         public GetPartPricingAndAvailabilityResponse() {
@@ -40,6 +43,7 @@ namespace Ppaa4Ws {
     public partial class GetSupportedPropertiesRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd")]
         public GetSupportedProperties GetSupportedProperties;
         
         public GetSupportedPropertiesRequest() {
@@ -56,6 +60,7 @@ namespace Ppaa4Ws {
     public partial class GetSupportedPropertiesResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd")]
         public ShowSupportedProperties ShowSupportedProperties;
         
         public GetSupportedPropertiesResponse() {
@@ -72,6 +77,7 @@ namespace Ppaa4Ws {
     public partial class GetSupportedValuesRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd")]
         public GetSupportedValues GetSupportedValues;
         
         public GetSupportedValuesRequest() {
@@ -88,6 +94,7 @@ namespace Ppaa4Ws {
     public partial class GetSupportedValuesResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://partsprovider.example/4/PartPricingAndAvailability.xsd")]
         public ShowSupportedValues ShowSupportedValues;
         
         public GetSupportedValuesResponse() {
