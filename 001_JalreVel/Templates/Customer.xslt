@@ -1,17 +1,18 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- getCustomerByKey: under <root>, the request and the reply to its CustomerProc READs; gives <Customers><Customer>
-     (objects namespace), one per CustomerProc of the reply, in request order. A connection error or an Execute error
-     (e.g. an unknown CustomerId) raises with the server's message. -->
+     (objects namespace), one per CustomerProc of the reply, in request order. An unknown CustomerId (record not found,
+     100) is left out, so the caller marks that key; a connection error or any other Execute error raises with the
+     server's message. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform" xmlns:ext="urn:JalreVel.PRIRORIOExtension"
     xmlns="http://velvatix.braronor.com/GarbeVelObjects.xsd" exclude-result-prefixes="ext">
   <xsl:template match="/">
-    <xsl:variable name="code" select="(//Reply/ErrorCode | //Reply/*/ErrorCode)[1]"/>
+    <xsl:variable name="code" select="(//Reply/ErrorCode | //Reply/*/ErrorCode)[. != '100'][1]"/>
     <xsl:choose>
       <xsl:when test="$code/../@type = 'Connection'"><xsl:value-of select="ext:RaiseConnectionException(string($code/../ErrorMessage))"/></xsl:when>
       <xsl:when test="$code"><xsl:value-of select="ext:RaiseExecuteException(string($code/../ErrorMessage))"/></xsl:when>
     </xsl:choose>
     <Customers>
-      <xsl:for-each select="//Reply[@type = 'Execute']/CustomerProc">
+      <xsl:for-each select="//Reply[@type = 'Execute']/CustomerProc[not(ErrorCode)]">
         <xsl:call-template name="Customer"/>
       </xsl:for-each>
     </Customers>

@@ -2,7 +2,8 @@
 <!-- getCustomerPriceByKey result. Input: <root><Keys><PartKey PartNum PartMfg Source/>*</Keys> + the reply to the
      PartsPricing batch (one PartsPricing per key, in key order). Output: <CustomerPrices><CustomerPrice> per key whose
      PartNum is the key's own value (the caller matches on it); a part the server refused carries its error. TaxCode: the
-     caller's, else the customer's from the server. A connection error raises. -->
+     caller's, else the customer's from the server. SaleType: the one asked for, also when empty (a sale type, not none). A
+     connection error raises. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform" xmlns:eoapi="http://www.prirorio.com/eoapi"
     xmlns:ext="urn:JalreVel.PRIRORIOExtension" xmlns="http://velvatix.braronor.com/GarbeVelObjects.xsd" exclude-result-prefixes="ext eoapi">
   <xsl:param name="CustomerId"/>
@@ -26,7 +27,7 @@
             <xsl:when test="$TaxCode != ''"><TaxCode><xsl:value-of select="$TaxCode"/></TaxCode></xsl:when>
             <xsl:when test="string($pp/@TaxCode) != ''"><TaxCode><xsl:value-of select="$pp/@TaxCode"/></TaxCode></xsl:when>
           </xsl:choose>
-          <xsl:if test="$SaleType != ''"><SaleType><xsl:value-of select="$SaleType"/></SaleType></xsl:if>
+          <SaleType><xsl:value-of select="$SaleType"/></SaleType>
           <xsl:if test="string(@Source) != ''"><Source><xsl:value-of select="@Source"/></Source></xsl:if>
           <xsl:if test="$pp/ErrorCode"><ErrorCode><xsl:value-of select="$pp/ErrorCode"/></ErrorCode><ErrorMessage><xsl:value-of select="$pp/ErrorMessage"/></ErrorMessage></xsl:if>
         </CustomerPrice>

@@ -78,7 +78,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void GetCustomerByKeyReadsEachKeyAndAnUnknownKeyRaisesTheServersMessage()
+        public void GetCustomerByKeyReadsEachKeyLeavesAnUnknownKeyOutAndRaisesOtherErrors()
         {
             using (var f = new PrirorioFixture())
             {
@@ -87,8 +87,9 @@ namespace BackEnd.Tests
                 Assert.Equal("1004|1002", Names(found));
                 Assert.Equal("JONES, MARY|SMITHSON AUTO BODY|EX-4471", found[0].CustomerName + "|" + found[1].CustomerName + "|" + found[1].TaxNum);
 
-                var e = Assert.Throws<ApplicationException>(() => a.getCustomerByKey(new[] { new CustomerKey { CustomerId = "1001" }, new CustomerKey { CustomerId = "9999" } }));
-                Assert.Equal("Customer 9999 not found. [100]", e.Message);
+                Assert.Equal("1001", Names(a.getCustomerByKey(new[] { new CustomerKey { CustomerId = "1001" }, new CustomerKey { CustomerId = "9999" } })));
+                var e = Assert.Throws<ApplicationException>(() => f.Adapter(CategoryEnum.Customers, "NOSUCH").getCustomerByKey(new[] { new CustomerKey { CustomerId = "1001" } }));
+                Assert.Equal("Group 'NOSUCH' not found. [104]", e.Message);
             }
         }
 

@@ -95,17 +95,20 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void GetCustomerByKeyGivesTheProvidersCustomer()
+        public void GetCustomerByKeyGivesTheProvidersCustomerAndMarksAKeyItDoesNotKnow()
         {
             using (var f = new PrirorioFixture())
             {
                 var keys = new Customers();
-                var key = Add(keys.Customer, keys.Customer.NewCustomerRow(), r => { r.ContextId = "C1"; r.ProviderId = Provider; r.CustomerId = "1002"; r.CustomerType = "Unknown"; });
+                var rows = new[] { "1002", "9999" }.Select(id => Add(keys.Customer, keys.Customer.NewCustomerRow(),
+                    r => { r.ContextId = "C1"; r.ProviderId = Provider; r.CustomerId = id; r.CustomerType = "Unknown"; })).ToArray();
                 TransactionState ts;
-                Customers found = new CustomerInfoComponent().getCustomerByKey(Ctx(), new[] { key }, out ts);
+                Customers found = new CustomerInfoComponent().getCustomerByKey(Ctx(), rows, out ts);
                 Ok(ts);
                 Customers.CustomerRow c = found.Customer.FindByContextIdProviderIdCustomerId("C1", Provider, "1002");
                 Assert.Equal("SMITHSON AUTO BODY|Fleet|EX-4471", c.CustomerName + "|" + c.CustomerType + "|" + c.TaxNum);
+                Customers.CustomerRow missing = found.Customer.FindByContextIdProviderIdCustomerId("C1", Provider, "9999");
+                Assert.Equal("-1|Provider did not return data for this key", missing.ErrorCode + "|" + missing.ErrorMessage);
             }
         }
 
@@ -144,18 +147,25 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void GetCustomerPriceByKeyPricesTheRowsAndMarksThoseTheProviderRefuses()
+        public void GetCustomerPriceByKeyPricesTheCallersRowsAsCashMarksRefusedPartsAndPricesInvoiceLines()
         {
             using (var f = new PrirorioFixture())
             {
                 var parts = new Parts();
-                var prices = new[] { "AB-1001", "BR-2001", "ZZ-9" }.Select(n => Add(parts.PartCustomerPrice, parts.PartCustomerPrice.NewPartCustomerPriceRow(), r => {
-                    r.PartRowParent = Add(parts.Part, parts.Part.NewPartRow(), p => { p.ContextId = "C1"; p.PartNum = n; });
-                    r.CustomerId = "1001"; r.CustomerType = "Unknown"; r.TransactionType = "Unknown"; })).ToArray();
+                foreach (string n in new[] { "AB-1001", "BR-2001", "ZZ-9" })
+                    Add(parts.Part, parts.Part.NewPartRow(), p => { p.ContextId = "C1"; p.PartNum = n; p.Description = n; p.Qty = 1; });
+                // The price rows as a caller makes them: no customer type, so the customer is priced as Cash.
+                Parts.PartCustomerPriceRow[] prices = DataUtil.AddCustomerPriceRows(parts, "C1", "1001", PriceContextEnum.Invoice, false);
                 TransactionState ts;
                 Parts priced = new PartInfoComponent().getCustomerPriceByKey(Ctx(), prices, false, out ts);
                 Ok(ts);
                 Assert.Equal("12.00:0|50.00:0|0:1:101", string.Join("|", priced.PartCustomerPrice.Cast<Parts.PartCustomerPriceRow>().Select(r => r.Price + ":" + r.ErrorNum + (r.ErrorNum == 1 ? ":" + r.ErrorCode : ""))));
+
+                // Invoice lines take the part's non repair order price row.
+                Invoices.InvoiceRow invoice = Invoice("I1", "Invoice");
+                invoice.CustomerId = "1001";
+                Invoices.InvoiceDetailRow[] lines = DataUtil.AddItems(priced.Part.Cast<Parts.PartRow>().Take(2).ToArray(), invoice, null, null);
+                Assert.Equal("12.00|50.00", string.Join("|", lines.Select(l => l.CustomerPrice)));
             }
         }
 
