@@ -118,9 +118,8 @@ namespace BackEnd.Tests
                 try
                 {
                     // A request as a client built from the contract writes it: the body root in the contract namespace.
-                    Func<string, XElement[]> ask = group =>
+                    Func<XElement[]> ask = () =>
                     {
-                        Configure(port, group);
                         var client = new WebClient();
                         client.Headers["Content-Type"] = "text/xml; charset=utf-8";
                         client.Headers["SOAPAction"] = "\"http://partsvendor.example/GetPartPricingAndAvailability_4\"";
@@ -137,7 +136,7 @@ namespace BackEnd.Tests
                     Configure(port, "MAIN");
                     service.Start();
 
-                    XElement[] answers = ask("MAIN");
+                    XElement[] answers = ask();
                     Assert.Equal(new[] { "AB-1001", "BR-2001", "ZZ-404" }, answers.Select(a => (string)a.Element(ns + "ItemId")));
                     Assert.Equal(new[] { "AIR FILTER", "BRAKE PAD SET" }, answers.Take(2).Select(a => (string)a.Element(ns + "ItemIdDescription")));
                     Assert.Equal(("12", "ea"), ((string)answers[0].Element(ns + "OnHand"), (string)answers[0].Element(ns + "OnHand").Attribute("uom")));
@@ -150,7 +149,8 @@ namespace BackEnd.Tests
                     Assert.Contains("ZZ-404", status(answers[2]));
 
                     // With no Group configured the DMS refuses the whole request: every part carries that error.
-                    answers = ask("");
+                    Configure(port, "");
+                    answers = ask();
                     Assert.Equal(3, answers.Length);
                     Assert.All(answers, a => Assert.Contains("Group is required", status(a)));
                 }

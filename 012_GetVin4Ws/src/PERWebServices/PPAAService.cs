@@ -114,17 +114,14 @@ namespace PERWebServices
         {
             PartPricingAndAvailability answer = new PartPricingAndAvailability();
             answer.ItemId = itemId;
-            List<NameValueBase> properties = new List<NameValueBase>();
             if (parts == null || parts.Part.Rows.Count == 0)
             {
-                if (state != null && state.HasError)
-                {
-                    properties.Add(Property(PERWebServicesConstants.STATUS, state.ErrorMessage));
-                    answer.Property = properties.ToArray();
-                }
+                if (state.HasError)
+                    answer.Property = new NameValueBase[] { Property(PERWebServicesConstants.STATUS, state.ErrorMessage) };
                 return answer;
             }
             Parts.PartRow part = parts.Part[0];
+            List<NameValueBase> properties = new List<NameValueBase>();
             if (part[PERWebServicesConstants.ERROR_CODE] != DBNull.Value)
             {
                 properties.Add(Property(PERWebServicesConstants.STATUS, part[PERWebServicesConstants.ERROR_MSG].ToString()));
