@@ -3150,9 +3150,9 @@ namespace JalreVel {
 					PRIRORIOExtension postExtensions = new PRIRORIOExtension();
 					argsROPartsDetail2RO.AddExtensionObject("urn:JalreVel.PRIRORIOExtension", postExtensions);
 
-					// The result is built by transforming the request document; the server reply
-					// is only checked for a communication error.
-					ret = (GarbeVelServices.RO[])sz.Deserialize(this.TransformXmlDocToXmlReader(xmlRequest, argsROPartsDetail2RO, xsldocROPartsDetail2RO));
+					// The result is built by transforming the server reply, so per-line errors and
+					// assigned values reach the caller.
+					ret = (GarbeVelServices.RO[])sz.Deserialize(this.TransformXmlDocToXmlReader(xmlResponse, argsROPartsDetail2RO, xsldocROPartsDetail2RO));
 					if(ret == null || ret.Length < 1)
 					{
 						throw new ApplicationException("Error converting RepairOrderPartsDetail response.");

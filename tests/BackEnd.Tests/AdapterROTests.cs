@@ -174,11 +174,13 @@ namespace BackEnd.Tests
                 PRIRORIOIntgService a = Adapter(f);
                 RO ro = new RO { ROId = "300101", ROPartDetail = new[] {
                     new ROPartDetail { PartNum = "AB-1001", QtyOrdered = 2, LaborLineNum = "B-2", OverrideCustomerPrice = true, SalePrice = 9.99m, SalePriceSpecified = true },
-                    new ROPartDetail { PartNum = "WB-5001", QtyOrdered = 1, Comments = "LEFT SIDE" } } };
+                    new ROPartDetail { PartNum = "WB-5001", QtyOrdered = 1, Comments = "LEFT SIDE" },
+                    new ROPartDetail { PartNum = "ZZ-404", QtyOrdered = 1 } } };
                 a.addPartsToRO(ref ro);
                 Assert.Equal("300101", ro.ROId);
-                Assert.Equal("AB-1001:2:B-2:True:9.99|WB-5001:1::False:0", string.Join("|", ro.ROPartDetail.Select(p =>
-                    p.PartNum + ":" + p.QtyOrdered + ":" + p.LaborLineNum + ":" + p.OverrideCustomerPrice + ":" + p.SalePrice)));
+                // The lines as the server holds them: their sequence, a filled-in price, and the error of a line it refused.
+                Assert.Equal("3:AB-1001:2:B-2:9.99:|4:WB-5001:1::10.40:|:ZZ-404:1::0:101", string.Join("|", ro.ROPartDetail.Select(p =>
+                    p.PartLineNum.Trim() + ":" + p.PartNum + ":" + p.QtyOrdered + ":" + p.LaborLineNum + ":" + p.SalePrice + ":" + p.ErrorCode)));
 
                 RO read = a.getROByKey("300101");
                 Assert.Equal("3:AB-1001:9.99:2|4:WB-5001:10.40:1", string.Join("|", read.ROPartDetail.Skip(2).Select(p =>
