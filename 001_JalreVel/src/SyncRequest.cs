@@ -133,6 +133,8 @@ namespace JalreVel
 			// Unravel uri, where an address without a port number assumes the default port (10224)
 
 			int colonPos = Url.LastIndexOf( ":" );
+			if ( Url.StartsWith( "http://" ) && colonPos == 4 )	// the scheme's colon is not a port separator
+				colonPos = -1;
 
 			// The last colon splits host from port, so "srv:9000" gives srv and 9000. With no
 			// colon, an empty port, or a non-numeric port, the default port is used.
