@@ -9,8 +9,8 @@ namespace JalreVel
 	public class Utils
 	{
 		/// <summary>
-		/// The cache key uses only the type and namespace, not RootName. The first root name used
-		/// for a pair is returned to all later calls.
+		/// The cache key uses the type, the root name and the namespace, so each combination
+		/// gets its own serializer.
 		/// </summary>
 		private static Hashtable serializers = Hashtable.Synchronized( new Hashtable() );
 
@@ -31,7 +31,7 @@ namespace JalreVel
 			if ( RootNamespace == null )
 				RootNamespace = "";
 
-			string key = ObjectType.ToString() + ":" + RootNamespace;
+			string key = ObjectType.ToString() + ":" + RootName + ":" + RootNamespace;
 			XmlSerializer serializer;
 			Hashtable ht;
 			// serializers is created synchronized, so this always uses it as is.
