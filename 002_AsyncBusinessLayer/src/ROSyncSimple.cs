@@ -357,10 +357,24 @@ namespace AsyncBusinessLayer
 
                 // Copy the row to our working dataset
                 ro = new GarbeVel.ClientDatasets.ROsXE();
-                // Merges the whole DataSet that owns the row, not just that row. Merge keeps the
-                // row states, which AddUpdateActions and the part-number step rely on.
+                // Merges the RO row and its child rows, current and deleted, not the rest of the
+                // owning DataSet. Merge keeps the row states, which AddUpdateActions and the
+                // part-number step rely on.
                 // MissingSchemaAction.Ignore drops tables and columns that ROsXE does not define.
-                ro.Merge(Changes[0].Table.DataSet, false, MissingSchemaAction.Ignore);
+                // One Merge per table, as Merge fails on rows of several tables on Mono.
+                ro.Merge(new DataRow[] { Changes[0] }, false, MissingSchemaAction.Ignore);
+                foreach (DataRelation rel in Changes[0].Table.ChildRelations)
+                {
+                    System.Collections.ArrayList mergeRows = new System.Collections.ArrayList(Changes[0].GetChildRows(rel));
+                    if (Changes[0].HasVersion(DataRowVersion.Original))
+                    {
+                        foreach (DataRow child in Changes[0].GetChildRows(rel, DataRowVersion.Original))
+                        {
+                            if (!mergeRows.Contains(child)) mergeRows.Add(child);
+                        }
+                    }
+                    ro.Merge((DataRow[]) mergeRows.ToArray(typeof(DataRow)), false, MissingSchemaAction.Ignore);
+                }
 
                 // Add RowActions
                 AddUpdateActions(ro);
@@ -423,8 +437,8 @@ namespace AsyncBusinessLayer
 
                 // Convert data to service-side object
                 GarbeVelServices.RO[] cust = (GarbeVelServices.RO[]) DataSetHelper.ConvertDataSetToArray(ro, typeof(GarbeVelServices.RO[]), "ROs");
-                // The merged dataset may hold more than one RO row, since the whole source dataset
-                // was copied. Conversion must still yield exactly one service object.
+                // The merged dataset holds only the one RO row and its children. Conversion must
+                // yield exactly one service object.
                 if (cust.Length != 1)
                 {
                     throw new ApplicationException("Error converting client RO to service-side object.");

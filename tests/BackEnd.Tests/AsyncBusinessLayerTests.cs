@@ -285,6 +285,17 @@ namespace BackEnd.Tests
                 rc.updateROByValue(Ctx(), new[] { ro.RO[0] }, out ts);
                 Ok(ts);
                 Assert.Equal("1:2:ELSEWHERE|2:1:ELSEWHERE", Lines(Stored(f, "RepairOrderDetail", "300101"), "RepairOrderParts", "PartSeq", "OrderQty", "PartDesc"));
+
+                // One RO of a dataset that holds another RO too takes a new line.
+                var two = new ROs();
+                ROs.RORow picked = null;
+                foreach (string id in new[] { "300101", "300102" })
+                    picked = Add(two.RO, two.RO.NewRORow(), r => { r.ContextId = "C1"; r.ROId = id; });
+                two.AcceptChanges();
+                Add(two.ROPartDetail, two.ROPartDetail.NewROPartDetailRow(), l => { l.RORowParent = picked; l.PartNum = "AB-1001"; l.QtyOrdered = 1; });
+                rc.updateROByValue(Ctx(), new[] { picked }, out ts);
+                Ok(ts);
+                Assert.EndsWith(":AB-1001", Lines(Stored(f, "RepairOrderDetail", "300102"), "RepairOrderParts", "PartSeq", "PartNumber"));
             }
         }
 
