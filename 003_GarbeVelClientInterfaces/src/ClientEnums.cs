@@ -23,11 +23,12 @@ namespace GarbeVel.ClientInterfaces
 						// Keyed on the name, which is unique within one enum; a second enum with
 						// the same type name in another namespace makes Tables.Add throw.
 						dt.PrimaryKey = new DataColumn[] { dt.Columns[0] };
-						foreach(object obj in Enum.GetValues(type))
+						foreach(string name in Enum.GetNames(type))
 						{
+							object obj = Enum.Parse(type, name);
 							// Unboxing to int throws for enums not backed by int, so any such enum
 							// makes the whole method return null.
-							dt.Rows.Add(new object[] { Enum.GetName(type, obj), (int)obj, Enum.GetName(type, obj) });
+							dt.Rows.Add(new object[] { name, (int)obj, name });
 						}
 					}
 				}
