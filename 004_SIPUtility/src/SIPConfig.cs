@@ -92,13 +92,15 @@ namespace SIPUtility
             // Read must finish before the write, because writing recreates and truncates the same
             // file.
             readRegistryPath(sb);
-            writeRegistryPath(sb);
+            if (sb.Length > 0)
+                writeRegistryPath(sb);
         }
         public void readRegistryPath(StringBuilder sb)
         {
             lock (loggerLock)
             {
                 StreamReader objReader = null;
+                int startLength = sb.Length;
                 try
                 {
                     objReader = File.OpenText(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + PELiteServiceConstants.SERVICE_LOCATOR_CONFIG);
@@ -116,8 +118,9 @@ namespace SIPUtility
                 }
                 catch (Exception)
                 {
-                    // On a read failure the buffer may hold a partial file, and updateRegistryPath
-                    // still writes it back.
+                    // On a read failure the buffer is restored to its length before the read, so
+                    // updateRegistryPath writes nothing back.
+                    sb.Length = startLength;
                     return;
                 }
                 finally
