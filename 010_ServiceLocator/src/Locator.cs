@@ -312,6 +312,7 @@ namespace ServiceLocator
 						". Constructing new registry from templates.", "Warning");
 					if(File.Exists(templatePath))
 					{
+						bool bCreated = false;
 						try
 						{
 							// Create the path if it doesn't exist
@@ -323,6 +324,7 @@ namespace ServiceLocator
                             using(FileStream f_out = new FileStream(configPath, FileMode.CreateNew,
 								FileAccess.ReadWrite, FileShare.None))
 							{
+								bCreated = true;
 								Registry newDB = new Registry();
 								newDB.ReadXml(templatePath);
 								// Migrate PRIRORIO endpoint from u-cfg
@@ -373,6 +375,11 @@ namespace ServiceLocator
 						catch (Exception e)
 						{
 							Trace.WriteLine("ServiceLocator: Error building registry. " + e.Message, "Error");
+							if(bCreated)
+							{
+								try { File.Delete(configPath); }
+								catch {}
+							}
 						}
 					}
 					else
