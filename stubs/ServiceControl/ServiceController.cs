@@ -3,7 +3,7 @@
 // A service is the one recorded for mono-service in <Folder>/<ServiceName>.service ("key=value" lines: assembly,
 // directory, lockfile, as the ManagedInstallerClass stand-in writes them). It runs while the process whose id
 // mono-service wrote into the lock file is alive; Stop ends it as "kill `cat <lock file>`" does, and Start runs the
-// assembly under mono-service again.
+// assembly under mono-service again; WaitForStatus polls Status until the service is in the state asked for.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -46,6 +46,12 @@ namespace System.ServiceProcess
             string args = Quote(monoService) + Quote("-l:" + record["lockfile"]) + Quote("-d:" + record["directory"])
                 + Quote("-n:" + ServiceName) + Quote(record["assembly"]);
             Process.Start("/bin/sh", "-c \"exec mono \\\"$@\\\" </dev/null >/dev/null 2>&1 &\" sh" + args).WaitForExit();
+        }
+
+        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        {
+            while (Status != desiredStatus)
+                System.Threading.Thread.Sleep(100);
         }
 
         private static string Quote(string arg)

@@ -156,9 +156,9 @@ namespace BackEnd.Tests
 		{
 			File.Delete(Cfg + "PELiteConfig.xml");
 			Open();
-			// Without PELiteConfig.xml no OEM rows are built.
-			Assert.Empty(Get<Panel>(form, "panel1").Controls);
-			Assert.False(Get<Button>(form, "btnOK").Enabled);
+			// Without PELiteConfig.xml (a first run) the OEM rows still come from OEMSettings.xml, so OK is enabled.
+			Assert.Equal("OEM1", Get<Panel>(form, "panel1").Controls.OfType<Label>().First().Text);
+			Assert.True(Get<Button>(form, "btnOK").Enabled);
 			form.Dispose();
 
 			File.Copy(PrirorioFixture.RepoFile("config/usercfg/PELiteConfig.xml"), Cfg + "PELiteConfig.xml");

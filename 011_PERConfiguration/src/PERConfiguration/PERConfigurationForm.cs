@@ -72,7 +72,7 @@ namespace PERConfiguration
 		private static string loggerLock = "lock";
 		private object[] groups;
 		private System.Windows.Forms.Panel panel2;
-        public static System.Resources.ResourceManager stringsResources = new System.Resources.ResourceManager("PELiteConfiguration.Resources.Strings.resources", System.Reflection.Assembly.GetExecutingAssembly());
+        public static System.Resources.ResourceManager stringsResources = new System.Resources.ResourceManager("PELiteConfiguration.Resources.Strings", System.Reflection.Assembly.GetExecutingAssembly());
         private bool oems = false;
         private bool validateUserResult = true;
 
@@ -606,9 +606,10 @@ namespace PERConfiguration
 					serviceController1.ServiceName = "Dortatro Integration - Professional";
 					if(serviceController1.Status != ServiceControllerStatus.Stopped)
 					{
-						// Stop() does not wait for the service to reach Stopped. The pause below
-						// gives it a second before Start().
+						// Stop() does not wait for the service to reach Stopped, so WaitForStatus
+						// blocks until it has before Start().
 						serviceController1.Stop();
+						serviceController1.WaitForStatus(ServiceControllerStatus.Stopped);
 						logger.CreateLogEntry("PELiteConfiguration:: PELite server stopped");	
 					}
 					Thread.Sleep(1000);
@@ -681,9 +682,9 @@ namespace PERConfiguration
 					validIP = false;
 				}
 			}
-			// The socket is IPv4 only. If no endpoint was built, Connect throws and the address
-			// counts as invalid.
-			using(Socket s=new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp))
+			// The socket uses the endpoint's address family, or IPv4 when no endpoint was built.
+			// In that case Connect throws and the address counts as invalid.
+			using(Socket s=new Socket(endPoint != null ? endPoint.AddressFamily : AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp))
 			{
 				try
 				{
@@ -1067,6 +1068,8 @@ namespace PERConfiguration
 					if(prov[0].Endpoint != null && prov[0].Endpoint!= "")
 						groups = getGroups(prov[0].Endpoint);
 					grpLog.Enabled=false;
+					populateOEMSettings();
+					btnGetGroups.Enabled = (textIP.Text != null && textIP.Text != "" && oems);
 				}
 				// This runs last, once the IP, currency and OEM rows are known.
 				enableOKButton();
