@@ -29,7 +29,7 @@ namespace Dc4Ws {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://snaponbusinesssolutions.com/DynamicConfiguration_4.wsdl", ConfigurationName=" Dc4Ws.DynamicConfigurationPortType_4_0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://snaponbusinesssolutions.com/DynamicConfiguration_4.wsdl", ConfigurationName="Dc4Ws.DynamicConfigurationPortType_4_0")]
     public interface DynamicConfigurationPortType_4_0 {
         
         /// <remarks/>
@@ -169,7 +169,7 @@ namespace Dc4Ws {
         faAF,
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("fi-FI ")]
+        [System.Xml.Serialization.XmlEnumAttribute("fi-FI")]
         fiFI,
         
         /// <remarks/>
