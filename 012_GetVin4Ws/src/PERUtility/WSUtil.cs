@@ -19,7 +19,7 @@ namespace PERUtility
 {
     public class WSUtil
     {
-        private static ResourceManager StringsResources = new ResourceManager("PERWebServices.Resources.Strings.resources", Assembly.GetExecutingAssembly());
+        private static ResourceManager StringsResources = new ResourceManager("PERWebServices.Resources.Strings", Assembly.GetExecutingAssembly());
         static public string getFaultString(string message)
         {
             // Wraps the message in serverfaultstring tags, the same name as EXCEPTION_IDENTIFIER,
