@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    /// <summary>The adapter's repair order jobs against the PRIRORIO stand-in (issue 8).</summary>
+    /// <summary>The adapter's repair order jobs against the PRIRORIO stand-in.</summary>
     public class AdapterROTests
     {
         static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");

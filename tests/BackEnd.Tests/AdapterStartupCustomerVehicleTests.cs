@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    /// <summary>The adapter's startup data, customer and vehicle jobs against the PRIRORIO stand-in (issue 5).</summary>
+    /// <summary>The adapter's startup data, customer and vehicle jobs against the PRIRORIO stand-in.</summary>
     public class AdapterStartupCustomerVehicleTests
     {
         static string Names(Customer[] customers)

@@ -17,7 +17,7 @@ namespace BackEnd.Tests
 {
     /// <summary>
     /// The client library's jobs (002) through its public components, the locator and JalreVel.PRIRORIOIntgService against the
-    /// PRIRORIO stand-in (issue 10).
+    /// PRIRORIO stand-in.
     /// </summary>
     public class AsyncBusinessLayerTests
     {
