@@ -74,8 +74,8 @@ namespace AsyncBusinessLayer
 					// Passes the name of the current method to SoapUtil.SetSoapHeaders. Failures
 					// while setting headers are swallowed, so the call still goes out without
 					// them.
-					string dummy = new System.Diagnostics.StackFrame().GetMethod().Name;
-					SoapUtil.SetSoapHeaders(RequestContext, myProvider, dummy);
+					string methodName = new System.Diagnostics.StackFrame().GetMethod().Name;
+					SoapUtil.SetSoapHeaders(RequestContext, myProvider, methodName);
 				}
 				catch {}
 				
@@ -146,8 +146,8 @@ namespace AsyncBusinessLayer
 				ICustomerServiceSoap myProvider = this.GetProvider(ref ProviderId);
 				try
 				{
-					string dummy = new System.Diagnostics.StackFrame().GetMethod().Name;
-					SoapUtil.SetSoapHeaders(RequestContext, myProvider, dummy);
+					string methodName = new System.Diagnostics.StackFrame().GetMethod().Name;
+					SoapUtil.SetSoapHeaders(RequestContext, myProvider, methodName);
 				}
 				catch {}
 				
@@ -248,8 +248,8 @@ namespace AsyncBusinessLayer
 
 				try
 				{
-					string dummy = new System.Diagnostics.StackFrame().GetMethod().Name;
-					SoapUtil.SetSoapHeaders(RequestContext, myProvider, dummy);
+					string methodName = new System.Diagnostics.StackFrame().GetMethod().Name;
+					SoapUtil.SetSoapHeaders(RequestContext, myProvider, methodName);
 				}
 				catch {}
 				
@@ -356,8 +356,8 @@ namespace AsyncBusinessLayer
 				ICustomerServiceSoap myProvider = this.GetProvider(ref ProviderId);
 				try
 				{
-					string dummy = new System.Diagnostics.StackFrame().GetMethod().Name;
-					SoapUtil.SetSoapHeaders(RequestContext, myProvider, dummy);
+					string methodName = new System.Diagnostics.StackFrame().GetMethod().Name;
+					SoapUtil.SetSoapHeaders(RequestContext, myProvider, methodName);
 				}
 				catch {}
 				
