@@ -436,25 +436,25 @@ namespace AsyncBusinessLayer
                 #region Make the call and convert results
 
                 // Convert data to service-side object
-                GarbeVelServices.RO[] cust = (GarbeVelServices.RO[]) DataSetHelper.ConvertDataSetToArray(ro, typeof(GarbeVelServices.RO[]), "ROs");
+                GarbeVelServices.RO[] svcObject = (GarbeVelServices.RO[]) DataSetHelper.ConvertDataSetToArray(ro, typeof(GarbeVelServices.RO[]), "ROs");
                 // The merged dataset holds only the one RO row and its children. Conversion must
                 // yield exactly one service object.
-                if (cust.Length != 1)
+                if (svcObject.Length != 1)
                 {
                     throw new ApplicationException("Error converting client RO to service-side object.");
                 }
 
                 // Call provider
-                provider.updateROByValue(ref cust[0]);
+                provider.updateROByValue(ref svcObject[0]);
 
                 // Convert results
-                if (cust[0] != null)
+                if (svcObject[0] != null)
                 {
                     try
                     {
                         // Rebuilds the client dataset from the object the provider wrote back
                         // through the ref parameter, so the caller sees server-side values.
-                        data = (GarbeVel.ClientDatasets.ROs) DataSetHelper.ConvertArrayToDataSet(cust, typeof(GarbeVelServices.RO[]), "ROs", typeof(GarbeVel.ClientDatasets.ROs), contextId, providerId);
+                        data = (GarbeVel.ClientDatasets.ROs) DataSetHelper.ConvertArrayToDataSet(svcObject, typeof(GarbeVelServices.RO[]), "ROs", typeof(GarbeVel.ClientDatasets.ROs), contextId, providerId);
                         if (data != null)
                         {
                             // Marks the returned rows Unchanged so they read as the current server
@@ -838,19 +838,19 @@ namespace AsyncBusinessLayer
                 #endregion
 
                 #region Make the call and convert results
-                GarbeVelServices.RO[] cust = (GarbeVelServices.RO[]) DataSetHelper.ConvertDataSetToArray(ro, typeof(GarbeVelServices.RO[]), "ROs");
-                if (cust.Length != 1)
+                GarbeVelServices.RO[] svcObject = (GarbeVelServices.RO[]) DataSetHelper.ConvertDataSetToArray(ro, typeof(GarbeVelServices.RO[]), "ROs");
+                if (svcObject.Length != 1)
                 {
                     throw new ApplicationException("Error converting client RO to service-side object.");
                 }
 
-                provider.createROByValue(ref cust[0]);
+                provider.createROByValue(ref svcObject[0]);
 
-                if (cust[0] == null)
+                if (svcObject[0] == null)
                 {
                     throw new ApplicationException("Provider returned a null value. The operation may or may not have succeeded.");
                 }
-                data = (GarbeVel.ClientDatasets.ROs) DataSetHelper.ConvertArrayToDataSet(cust, typeof(GarbeVelServices.RO[]), "ROs", typeof(GarbeVel.ClientDatasets.ROs), contextId, providerId);
+                data = (GarbeVel.ClientDatasets.ROs) DataSetHelper.ConvertArrayToDataSet(svcObject, typeof(GarbeVelServices.RO[]), "ROs", typeof(GarbeVel.ClientDatasets.ROs), contextId, providerId);
                 if (data != null)
                 {
                     data.AcceptChanges();
