@@ -1102,10 +1102,10 @@ namespace PERConfiguration
 				{
 					logger.CreateLogEntry("PELiteConfiguration:in updatePELiteRegistry:A provider could not be found for this service.");	
 				}
-				IBootstrapServiceSoap zTCADPHandler = (IBootstrapServiceSoap)prov[0].Handler;
+				IBootstrapServiceSoap bootstrapHandler = (IBootstrapServiceSoap)prov[0].Handler;
 				// Get the startup data from the remote PRIRORIO Service
 				XmlElement[] startupData=null;
-				zTCADPHandler.getStartupData(ref startupData);
+				bootstrapHandler.getStartupData(ref startupData);
 				foreach (XmlElement elem in startupData)
 				{
 					XmlNodeList groupNodes = elem.GetElementsByTagName("Group");
