@@ -31,7 +31,7 @@ namespace BackEnd.Tests
                 XmlElement[] any = null;
                 f.Adapter(CategoryEnum.Bootstrap).getStartupData(ref any);
 
-                // Read as 002's BootstrapSyncSimple reads it; 011 takes the Group elements' Name attributes.
+                // Read as AsyncBusinessLayer's BootstrapSyncSimple reads it; PELiteConfiguration takes the Group elements' Name attributes.
                 var ds = new DataSet();
                 ds.ReadXml(new StringReader(any.Single().OuterXml));
                 Assert.Equal(f.Endpoint, ds.Tables["Source"].Rows[0]["Endpoint"]);

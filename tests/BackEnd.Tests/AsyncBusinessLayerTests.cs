@@ -16,7 +16,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// The client library's jobs (002) through its public components, the locator and JalreVel.PRIRORIOIntgService against the
+    /// The client library's jobs through its public components, the locator and JalreVel.PRIRORIOIntgService against the
     /// PRIRORIO stand-in.
     /// </summary>
     public class AsyncBusinessLayerTests

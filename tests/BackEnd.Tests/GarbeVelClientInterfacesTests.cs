@@ -3,7 +3,7 @@ using GarbeVel.ClientDatasets;
 using GarbeVel.ClientInterfaces;
 using Xunit;
 
-// 003: DataUtil's copies of looked-up parts into detail lines and part locations, the customer price
+// GarbeVelClientInterfaces: DataUtil's copies of looked-up parts into detail lines and part locations, the customer price
 // rows, and the enum lookup tables.
 public class GarbeVelClientInterfacesTests
 {

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-	// The configuration program (011) driven through its form under Xvfb, against the PRIRORIO stand-in.
+	// The configuration program driven through its form under Xvfb, against the PRIRORIO stand-in.
 	public class PELiteConfigurationTests : IDisposable
 	{
 		readonly PrirorioFixture dms = new PrirorioFixture();

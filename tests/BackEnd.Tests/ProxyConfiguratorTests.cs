@@ -14,7 +14,7 @@ using Microsoft.Win32;
 using BackEnd.Tests;
 using Xunit;
 
-// ProxyConfigurator (007) driven through its form under Xvfb; the settings live in Mono's registry.
+// ProxyConfigurator driven through its form under Xvfb; the settings live in Mono's registry.
 public class ProxyConfiguratorTests : IDisposable
 {
 	private readonly string appId = "ProxyConfiguratorTests-" + Guid.NewGuid().ToString("N");
