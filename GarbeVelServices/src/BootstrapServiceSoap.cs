@@ -15,7 +15,7 @@ namespace GarbeVelServices {
         /// name.
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/BootstrapService.wsdl/getStartupData", RequestElementName="getStartupDataResponse", RequestNamespace="http://partsvc.example/GarbeVel/BootstrapService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/BootstrapService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/BootstrapService.wsdl/getStartupData", RequestElementName="getStartupData", RequestNamespace="http://partsvc.example/GarbeVel/BootstrapService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/BootstrapService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public abstract void getStartupData([System.Xml.Serialization.XmlAnyElementAttribute()] ref System.Xml.XmlElement[] any);
     }
 }

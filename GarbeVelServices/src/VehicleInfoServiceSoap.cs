@@ -26,7 +26,7 @@ namespace GarbeVelServices {
         /// Callers must send exactly that element, so changing it breaks them.
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/VehicleInfoService.wsdl/getVehicleByTemplate", RequestElementName="queryVehicleByTemplateResponse", RequestNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://partsvc.example/GarbeVel/VehicleInfoService.wsdl/getVehicleByTemplate", RequestElementName="queryVehicleByTemplate", RequestNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", ResponseNamespace="http://partsvc.example/GarbeVel/VehicleInfoService.wsdl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public abstract void queryVehicleByTemplate([System.Xml.Serialization.XmlArrayAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd")] [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://velvatix.braronor.com/GarbeVelObjects.xsd", IsNullable=false)] ref Vehicle[] Vehicles);
     }
 }

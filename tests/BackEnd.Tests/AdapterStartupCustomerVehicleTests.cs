@@ -114,6 +114,18 @@ namespace BackEnd.Tests
             }
         }
 
+        /// <summary>The server contracts of the startup and vehicle services describe their in/out operations.</summary>
+        [Fact]
+        public void StartupAndVehicleServiceContractsCanBeDescribed()
+        {
+            foreach (Type contract in new[] { typeof(BootstrapServiceSoap), typeof(VehicleInfoServiceSoap) })
+            {
+                var reflector = new System.Web.Services.Description.ServiceDescriptionReflector();
+                reflector.Reflect(contract, "http://localhost/" + contract.Name + ".asmx");
+                Assert.NotEmpty(reflector.ServiceDescriptions[0].Messages);
+            }
+        }
+
         [Fact]
         public void ServerErrorsReachTheCallerWithTheServersMessage()
         {
