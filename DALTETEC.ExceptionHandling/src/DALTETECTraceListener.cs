@@ -133,19 +133,17 @@ namespace DALTETEC.ExceptionHandling
       }    // public override void Close()...
 
       /// <summary>
-      /// Hides the base Dispose; calling it through an IDisposable reference skips the file close
-      /// here, Close does not.
+      /// Overrides the base Dispose, so Close, Dispose and IDisposable all close the file.
       /// </summary>
-      public void Dispose()
+      protected override void Dispose(bool disposing)
       {
-         Dispose(true);
-         GC.SuppressFinalize(this);
+         base.Dispose(disposing);
 
          if (streamWriter != null)
          {
             streamWriter.Close();
             streamWriter = null;
          }
-      }    // public void Dispose()...
+      }    // protected override void Dispose(bool disposing)...
    }    // public class DALTETECTraceListener : TraceListener...
 }    // namespace DALTETEC.ExceptionHandling...

@@ -23,6 +23,12 @@ namespace BackEnd.Tests
                 string[] lines = File.ReadAllLines(log);
                 Assert.EndsWith(" : Information : OnStart : starting", lines[0]);
                 Assert.EndsWith(" : plain line", lines[1]);
+
+                // Disposed as a plain TraceListener, the file is flushed and closed too.
+                Trace.WriteLine("last line");
+                ((TraceListener)listener).Dispose();
+                File.AppendAllText(log, "appended\n");
+                Assert.EndsWith(" : last line", File.ReadAllLines(log)[2]);
             }
             finally
             {
