@@ -82,6 +82,7 @@ namespace ServiceLocator
 				{
 					components.Dispose();
 				}
+				Locator.GetInstance().SettingsUpdated -= new Locator.SettingsUpdatedEventHandler(OnSettingsUpdated);
 			}
 
 			base.Dispose( disposing );

@@ -104,11 +104,12 @@ namespace BackEnd.Tests
 		public void TestConfig_ShowsProviderSettings_SavesChangedEndpointOnClose()
 		{
 			Lay(Svc("a", H, "127.0.0.1:1", PS) + Link("DMS", "a", 0));
+			ConfigControl cc;
 			using (var form = new TestConfig())
 			{
 				form.Show();
 				Application.DoEvents();
-				var cc = (ConfigControl)Field(form, "ConfigControl1");
+				cc = (ConfigControl)Field(form, "ConfigControl1");
 				Assert.Equal("127.0.0.1:1", cc.textIP.Text);
 				ListViewItem row = ((ListView)Field(cc, "listView1")).Items[0];
 				Assert.Equal(("Product/Server", "BHPOS/BSNOB"), (row.Text, row.SubItems[1].Text));
@@ -119,6 +120,10 @@ namespace BackEnd.Tests
 			var doc = new XmlDocument();
 			doc.Load(Reg);
 			Assert.Equal("127.0.0.1:10300", doc.SelectSingleNode("/Registry/Service[@id='a']/@endpoint").Value);
+
+			// The closed panel no longer follows the locator's updates.
+			Lay(Svc("a", H, "127.0.0.1:7", PS) + Link("DMS", "a", 0));
+			Assert.Equal("127.0.0.1:10300", cc.textIP.Text);
 		}
 	}
 }
