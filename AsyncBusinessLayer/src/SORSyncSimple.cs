@@ -581,9 +581,9 @@ namespace AsyncBusinessLayer
 				catch
 				{ } //ignore it-maybe the soap with attachments method doesn't expect the soap headers
 
-				// Only the SORId of the key and the PrinterId are sent; CloseSOR is not passed to
-				// the service.
-				retVal = soapReference.printSORByKey(LookupKey[0].SORId, PrinterId);
+				// Only the SORId of the key and the PrinterId are sent; with CloseSOR the service's
+				// close, which also prints on PrinterId, is called in place of the print.
+				retVal = CloseSOR ? soapReference.closeSORByKey(LookupKey[0].SORId, PrinterId) : soapReference.printSORByKey(LookupKey[0].SORId, PrinterId);
 
 				tsw.errorCode = "0";
 				tsw.errorMessage = "OK";
