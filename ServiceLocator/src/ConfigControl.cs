@@ -864,8 +864,7 @@ namespace ServiceLocator
 						IPHostEntry iHost = Dns.GetHostEntry(sIP);
 						if(iHost.AddressList.Length > 0)
 						{
-							// Only the first resolved address is tried. The socket below is IPv4,
-							// so an IPv6 first entry would fail to connect.
+							// Only the first resolved address is tried.
 							ep = new IPEndPoint(iHost.AddressList[0], iPort);
 						}
 					}
@@ -880,7 +879,7 @@ namespace ServiceLocator
 				}
 
 				// attempt socket connection
-				using(Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+				using(Socket s = new Socket(ep != null ? ep.AddressFamily : AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
 				{
 					try
 					{

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Security;
 using System.Windows.Forms;
@@ -124,6 +126,29 @@ namespace BackEnd.Tests
 			// The closed panel no longer follows the locator's updates.
 			Lay(Svc("a", H, "127.0.0.1:7", PS) + Link("DMS", "a", 0));
 			Assert.Equal("127.0.0.1:10300", cc.textIP.Text);
+		}
+
+		[Fact]
+		public void ValidateIP_ConnectsToAnIPv6Address()
+		{
+			Lay(Svc("a", H, "127.0.0.1:1", PS) + Link("DMS", "a", 0));
+			var server = new TcpListener(IPAddress.IPv6Loopback, 0);
+			server.Start();
+			using (var form = new TestConfig())
+			{
+				form.Show();
+				var cc = (ConfigControl)Field(form, "ConfigControl1");
+				cc.textIP.Text = "::1:" + ((IPEndPoint)server.LocalEndpoint).Port;
+				// Closes the result's message box.
+				var timer = new Timer { Interval = 500 };
+				timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) box.Close(); };
+				timer.Start();
+				((Button)Field(cc, "btnTest")).PerformClick();
+				timer.Stop();
+				cc.btnReset.PerformClick();
+			}
+			Assert.True(server.Pending());
+			server.Stop();
 		}
 	}
 }
